@@ -1,0 +1,280 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Collections.Generic;
+using mobile_Model;
+
+namespace mobile_BLL
+{
+	/// <summary>
+	/// 业务逻辑类N25175_XueLi_BLL 的摘要说明
+	/// </summary>
+	public class SOLLAZO_XueLi_BLL
+	{
+		/// <summary>
+		/// Every public member forwards to this data-access instance, which is created per BLL
+		/// instance.
+		/// </summary>
+		private mobile_DAL.SOLLAZO_XueLi_DAL service = new mobile_DAL.SOLLAZO_XueLi_DAL();
+		
+		
+        /// <summary>
+        /// 获取分页数据
+        /// </summary>
+        public DataTable Pageing(string column, string from, string where, string order, System.Data.SqlClient.SqlParameter[] param, int pageStart, int pageEnd, out int count)
+        {
+             return service.Pageing(column, from, where, order, param, pageStart, pageEnd, out count);
+        }
+        
+        
+        /// <summary>
+        /// 添加一条新数据
+        /// </summary>
+        public bool Add(mobile_Model.SOLLAZO_XueLi_Model model)
+		{
+			return service.Add(model);
+		}
+		
+		
+		/// <summary>
+		/// 添加一条新数据
+		/// </summary>
+		public bool Add(mobile_Model.SOLLAZO_XueLi_Model model, System.Data.SqlClient.SqlTransaction tran)
+		{
+			return service.Add(model, tran);
+		}
+					
+		
+		
+		
+     	/// <summary>
+        /// 更新一条数据
+        /// </summary>
+		public bool Update(mobile_Model.SOLLAZO_XueLi_Model model)
+		{
+			return service.Update(model);
+		}
+		
+		
+		/// <summary>
+        /// 更新一条数据
+        /// </summary>
+		public bool Update(mobile_Model.SOLLAZO_XueLi_Model model, System.Data.SqlClient.SqlTransaction tran)
+		{
+			return service.Update(model, tran);
+		}
+        
+        	
+		
+		/// <summary>
+		/// 删除数据
+		/// </summary>
+		public int Delete(params string[] keys)
+		{
+			// A null keys array throws here. A key that is not a valid Guid string throws
+			// FormatException from new Guid before any delete runs.
+			if (keys.Length == 1)
+            {
+				// single delete
+                if (service.Delete(string.Format("{0}=@{0}", "xl_id"), null,
+										new System.Data.SqlClient.SqlParameter[]{ service.xl_idParam(new Guid(keys[0]))}))
+				{
+					return 1;
+				}
+				else
+				{
+					return 0;
+				}
+			}
+            else if(keys.Length > 1)
+            {
+            		// batch delete
+                    using (System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection(mobile_DBUtility.WebConnection.ConnectionString))
+                    {
+                        // Several keys share one connection and one transaction, so they are
+                        // committed together.
+                        conn.Open();
+                        System.Data.SqlClient.SqlTransaction tran = conn.BeginTransaction();
+                        int returnInt = 0;                        
+                        foreach (string key in keys)
+                        {
+                            // If a key fails to parse partway through, the exception leaves before
+                            // Commit, and disposing the connection rolls back the deletes already
+                            // made.
+                            if (Delete(new Guid(key), tran))
+                            {
+                                // Counts only the keys for which service.Delete returned true. For
+                                // example, with 3 keys of which 2 return true, the result is 2.
+                                ++returnInt;
+                            }                            
+                        }
+                        tran.Commit();
+                        return returnInt;
+                    }
+			}
+            else
+            {
+                // An empty keys array touches no data and reports 0.
+                return 0;
+            }
+		}
+        
+        
+        /// <summary>
+        /// 删除一条数据
+        /// </summary>
+		public bool Delete(Guid key, System.Data.SqlClient.SqlTransaction tran)
+        {
+            return service.Delete(string.Format("{0}=@{0}", "xl_id"), tran,
+                   new System.Data.SqlClient.SqlParameter[]{service.xl_idParam(key)});
+        }
+        
+        
+        /// <summary>
+        /// 删除一条数据
+        /// </summary>
+		public bool Delete(Guid key)
+        {
+            return service.Delete(string.Format("{0}=@{0}", "xl_id"), null,
+                   new System.Data.SqlClient.SqlParameter[]{service.xl_idParam(key)});
+        }
+        
+        
+        		/// <summary>
+		/// 是否存在
+		/// </summary>
+		public bool isExist(string columnName, object value)
+		{
+			// The column name is formatted into the SQL text, so it must be a plain identifier.
+			// For example, "xl_value" passes, while "1a" returns false without querying.
+			if (string.IsNullOrEmpty(columnName) || !System.Text.RegularExpressions.Regex.IsMatch(columnName, "^[A-Za-z_][A-Za-z0-9_]*$"))
+			{
+				return false;
+			}
+			// Only the value travels as a parameter, named after the column.
+			return service.isExist(string.Format("{0} = @{0}", columnName), new SqlParameter[]{new SqlParameter(columnName, value)});
+        }
+        
+        
+        /// <summary>
+        /// 得到一个对象实体
+        /// </summary>
+        public mobile_Model.SOLLAZO_XueLi_Model GetModel(Guid key)
+        {
+            return DataRowToModel(service.GetModelData(key));
+        }
+
+        
+        /// <summary>
+        /// 得到一个对象实体
+        /// </summary>
+        public mobile_Model.SOLLAZO_XueLi_Model GetModel(Guid key, System.Data.SqlClient.SqlTransaction tran)
+        {
+            return DataRowToModel(service.GetModelData(key, tran));
+        }
+
+
+        /// <summary>
+        /// 断线返回实体
+        /// </summary>
+		public mobile_Model.SOLLAZO_XueLi_Model DataRowToModel(DataRow row)
+        {
+            // A null row yields null rather than an empty model.
+            if (row != null)
+            {
+                mobile_Model.SOLLAZO_XueLi_Model model=new mobile_Model.SOLLAZO_XueLi_Model();
+                                                // A DBNull column leaves the property at its default
+                                                // and sets the matching DBNull_ flag, so callers can
+                                                // tell a stored null from a real default value.
+                                                if (row["xl_id"] != Convert.DBNull)
+				{
+					model.xl_id= new Guid(row["xl_id"].ToString());
+				}
+				else
+				{
+                    model.DBNull_xl_id = true;
+                }
+                				if (row["xl_value"] != Convert.DBNull)
+				{
+					model.xl_value= (string)row["xl_value"];
+				}
+				else
+				{
+                    model.DBNull_xl_value = true;
+                }
+                				if (row["xl_sort"] != Convert.DBNull)
+				{
+					// int.Parse on the string form throws if the stored value is outside the int
+					// range.
+					model.xl_sort= int.Parse(row["xl_sort"].ToString());
+				}
+				else
+				{
+                    model.DBNull_xl_sort = true;
+                }
+                				if (row["xl_index"] != Convert.DBNull)
+				{
+					model.xl_index= int.Parse(row["xl_index"].ToString());
+				}
+				else
+				{
+                    model.DBNull_xl_index = true;
+                }
+                				if (row["xl_cdate"] != Convert.DBNull)
+				{
+					// The date round-trips through a string, so parsing follows the current
+					// culture.
+					model.xl_cdate= DateTime.Parse(row["xl_cdate"].ToString());
+				}
+				else
+				{
+                    model.DBNull_xl_cdate = true;
+                }
+                
+                return model;
+            }
+            else
+            {
+               return null;
+            }
+		}
+
+
+
+        /// <summary>
+        /// 从datatable中取得实体列表
+        /// </summary>
+        public List<mobile_Model.SOLLAZO_XueLi_Model> DataTableToList(DataTable dt)
+        {
+            List<mobile_Model.SOLLAZO_XueLi_Model> modelList = new List<mobile_Model.SOLLAZO_XueLi_Model>();
+            // An empty table gives an empty list, never null. A null table throws here.
+            if (dt.Rows.Count == 0)
+                return modelList;
+
+            mobile_Model.SOLLAZO_XueLi_Model model;
+            foreach (DataRow row in dt.Rows)
+            {
+                model = DataRowToModel(row);
+                modelList.Add(model);
+            }
+            return modelList;
+        }
+
+		
+				
+		    
+
+		
+		/// <summary>
+		/// 从数据库获得选项源
+		/// </summary>
+		public DataTable GetOptions()
+		{
+		    return service.GetOptions();
+		}
+		
+		
+		
+		
+	}
+}
