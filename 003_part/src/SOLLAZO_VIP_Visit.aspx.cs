@@ -9,8 +9,6 @@ using System.Data.OleDb;
 using Jayrock.Json;
 using Marriage_Common;//调用公共类
 using Marriage_Model;
-using Marriage_DALFactory;
-using Marriage_IDAL;
 using Marriage_DBUtility;
 using Marriage_DAL;
 using Marriage_BLL;

@@ -6,8 +6,6 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using Marriage_Common;//调用公共类
 using Marriage_Model;
-using Marriage_DALFactory;
-using Marriage_IDAL;
 using Marriage_BLL;
 
 public partial class marriage_admin_SOLLAZO_VIP_Visit_SOLLAZO_VIP_Visit_Edit : System.Web.UI.Page

@@ -7,7 +7,6 @@ using System.Web.UI.WebControls;
 using System.Data;
 using System.Data.SqlClient;
 using Jayrock.Json;
-using Jayrock.Json.Conversion;
 using Marriage_BLL;
 using Marriage_Model;
 

@@ -10,7 +10,6 @@ using Marriage_DAL;
 using Marriage_DBUtility;
 using Marriage_Model;
 using Jayrock.Json;
-using Jayrock.Json.Conversion;
 using Marriage_Common;
 
 public partial class marriage_admin_SOLLAZO_Employee_SOLLAZO_Employee_Delete : System.Web.UI.Page

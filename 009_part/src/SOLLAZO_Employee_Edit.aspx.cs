@@ -11,7 +11,6 @@ using Marriage_DAL;
 using Marriage_DBUtility;
 using Marriage_BLL;
 using Jayrock.Json;
-using Jayrock.Json.Conversion;
 using Marriage_Common;
 
 

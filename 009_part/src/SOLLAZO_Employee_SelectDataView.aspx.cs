@@ -10,7 +10,6 @@ using System.Web.UI.WebControls.WebParts;
 using Marriage_BLL;
 using Marriage_Model;
 using Jayrock.Json;
-using Jayrock.Json.Conversion;
 using Marriage_DBUtility;
 using Marriage_DAL;
 

@@ -11,8 +11,6 @@ using Marriage_Model;
 using Marriage_DAL;
 using Marriage_DBUtility;
 using Jayrock.Json;
-using Jayrock.Json.Conversion;
-using Marriage_BLL.ToolsClass;
 
 public partial class marriage_admin_Paramter_SOLLAZO_YueJianLeiXing : System.Web.UI.Page
 {

@@ -9,7 +9,6 @@ using System.Web.UI.HtmlControls;
 using Marriage_BLL;
 using Marriage_Model;
 using Jayrock.Json;
-using Jayrock.Json.Conversion;
 using System.Security.Cryptography;
 using Marriage_DAL;
 using Marriage_DBUtility;

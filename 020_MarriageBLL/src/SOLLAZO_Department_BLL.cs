@@ -196,7 +196,7 @@ namespace Marriage_BLL {
             query.AddColumn(SOLLAZO_Department_DAL.d_value);
             query.AddOrder(SOLLAZO_Department_DAL.d_sort);
             query.AddOrder(SOLLAZO_Department_DAL.d_index);
-            query.AddParam(GetParam(SOLLAZO_Department_DAL.d_show, true), Marriage_DBUtility.OperType.Equal);
+            query.AddParam(GetParam(SOLLAZO_Department_DAL.d_show, true), Marriage_DBUtility.OperType.Equals);
             return QueryData(query);
         }
     }

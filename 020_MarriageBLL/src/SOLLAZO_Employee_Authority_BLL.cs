@@ -191,7 +191,7 @@ namespace Marriage_BLL {
         public List<string> GetAccountAuth(Guid ey_eaid) {
             MyQuery query = new MyQuery(new MyFrom(SOLLAZO_Employee_Authority_DAL.TableName));
             query.AddColumn(SOLLAZO_Employee_Authority_DAL.ey_ayid);
-            query.AddParam(GetParam(SOLLAZO_Employee_Authority_DAL.ey_eaid, ey_eaid),OperType.Equal);
+            query.AddParam(GetParam(SOLLAZO_Employee_Authority_DAL.ey_eaid, ey_eaid),OperType.Equals);
             DataTable dt = service.QueryData(query);
 
 

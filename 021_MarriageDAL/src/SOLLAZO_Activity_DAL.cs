@@ -168,7 +168,7 @@ namespace Marriage_DAL
         /// </summary>
         /// <param name="model">表N25175_Activity</param>
         /// <param name="tran">事务对象</param>
-		public bool Add(Marriage_Model.SOLLAZO_Activity_Model model, SqlTransaction tran)
+		public bool Add(Marriage_Model.SOLLAZO_Activity_Model model, SqlTransaction tran = null)
 		{
 			// Builds "insert into SOLLAZO_Activity(a_id,a_date,a_info,a_all,a_cemp,a_cdate) values
 			// (@a_id,@a_date,...)". The id always comes first, followed by the columns array in
@@ -238,7 +238,7 @@ namespace Marriage_DAL
         /// </summary>
         /// <param name="model">表N25175_Activity</param>
         /// <param name="tran">事务对象</param>
-		public bool Update(Marriage_Model.SOLLAZO_Activity_Model model,SqlTransaction tran)
+		public bool Update(Marriage_Model.SOLLAZO_Activity_Model model,SqlTransaction tran = null)
 		{
 			// Produces " a_date = @a_date , a_info = @a_info ,..." for each entry in columns.
 			// Every listed column is overwritten, including a_cdate, with whatever the model

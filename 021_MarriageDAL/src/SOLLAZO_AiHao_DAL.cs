@@ -132,7 +132,7 @@ namespace Marriage_DAL
         /// </summary>
         /// <param name="model">表N25175_aihao</param>
         /// <param name="tran">事务对象</param>
-		public bool Add(Marriage_Model.SOLLAZO_AiHao_Model model, SqlTransaction tran)
+		public bool Add(Marriage_Model.SOLLAZO_AiHao_Model model, SqlTransaction tran = null)
 		{
 			StringBuilder sql = new StringBuilder();
 
@@ -195,7 +195,7 @@ namespace Marriage_DAL
         /// </summary>
         /// <param name="model">表N25175_aihao</param>
         /// <param name="tran">事务对象</param>
-		public bool Update(Marriage_Model.SOLLAZO_AiHao_Model model,SqlTransaction tran)
+		public bool Update(Marriage_Model.SOLLAZO_AiHao_Model model,SqlTransaction tran = null)
 		{
 			StringBuilder sql = new StringBuilder();
 			sql.Append(string.Format("update {0} set ",TableName));

@@ -97,7 +97,7 @@ namespace Marriage_DAL
 		/// <param name="model">数据实体</param>
 		/// <param name="tran">数据库事务处理</param>
 		/// <returns>true:成功,false:失败</returns>
-		public bool Add(SOLLAZO_Authority_Model model, SqlTransaction tran)
+		public bool Add(SOLLAZO_Authority_Model model, SqlTransaction tran = null)
 		{
 			// The column list and the value list are both built from the id followed by columns in
 			// the same order, so the Nth column pairs with the Nth parameter name.
@@ -154,7 +154,7 @@ namespace Marriage_DAL
 		/// <param name="model">数据实体</param>
 		/// <param name="tran">数据库事务处理</param>
 		/// <returns>true:成功,false:失败</returns>
-		public bool Update(SOLLAZO_Authority_Model model, SqlTransaction tran)
+		public bool Update(SOLLAZO_Authority_Model model, SqlTransaction tran = null)
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append(string.Format("update {0} set ",TableName));

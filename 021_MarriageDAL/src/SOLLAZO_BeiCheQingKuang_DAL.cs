@@ -101,7 +101,7 @@ namespace Marriage_DAL
 		/// <param name="model">数据实体</param>
 		/// <param name="tran">数据库事务处理</param>
 		/// <returns>true:成功,false:失败</returns>
-		public bool Add(SOLLAZO_BeiCheQingKuang_Model model, SqlTransaction tran)
+		public bool Add(SOLLAZO_BeiCheQingKuang_Model model, SqlTransaction tran = null)
 		{
 			// The id comes first, followed by columns in array order: bcqk_value, bcqk_sort,
 			// bcqk_cdate. The placeholders follow the same order.
@@ -155,7 +155,7 @@ namespace Marriage_DAL
 		/// <param name="model">数据实体</param>
 		/// <param name="tran">数据库事务处理</param>
 		/// <returns>true:成功,false:失败</returns>
-		public bool Update(SOLLAZO_BeiCheQingKuang_Model model, SqlTransaction tran)
+		public bool Update(SOLLAZO_BeiCheQingKuang_Model model, SqlTransaction tran = null)
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append(string.Format("update {0} set ",TableName));

@@ -121,7 +121,7 @@ namespace Marriage_DAL
 		/// <summary>
 		/// 增加一条数据
 		/// </summary>
-		public bool Add(Marriage_Model.SOLLAZO_ChengXinDu_Model model, SqlTransaction tran)
+		public bool Add(Marriage_Model.SOLLAZO_ChengXinDu_Model model, SqlTransaction tran = null)
 		{
 			StringBuilder strSql=new StringBuilder();
 			// Builds text such as "insert into
@@ -177,7 +177,7 @@ namespace Marriage_DAL
 		/// <summary>
 		/// 更新一条数据
 		/// </summary>
-		public bool Update(Marriage_Model.SOLLAZO_ChengXinDu_Model model,SqlTransaction tran)
+		public bool Update(Marriage_Model.SOLLAZO_ChengXinDu_Model model,SqlTransaction tran = null)
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append(string.Format("update {0} set ",TableName));

@@ -206,7 +206,7 @@ namespace Marriage_DAL
 		/// <summary>
 		/// 增加一条数据
 		/// </summary>
-        public bool Add(Marriage_Model.SOLLAZO_Emp_Appointment_Model model, System.Data.SqlClient.SqlTransaction tran)
+        public bool Add(Marriage_Model.SOLLAZO_Emp_Appointment_Model model, System.Data.SqlClient.SqlTransaction tran = null)
 		{
 			StringBuilder strSql=new StringBuilder();
 			// The statement is built as "insert into T(ea_id,col1,...,colN) values
@@ -273,7 +273,7 @@ namespace Marriage_DAL
 		/// <summary>
 		/// 更新一条数据
 		/// </summary>
-        public bool Update(Marriage_Model.SOLLAZO_Emp_Appointment_Model model, System.Data.SqlClient.SqlTransaction tran)
+        public bool Update(Marriage_Model.SOLLAZO_Emp_Appointment_Model model, System.Data.SqlClient.SqlTransaction tran = null)
 		{
 			StringBuilder strSql=new StringBuilder();
                 strSql.Append(string.Format("update {0} set ", TableName));

@@ -145,7 +145,7 @@ namespace Marriage_DAL
        /// <summary>
        /// 创建新记录
        /// </summary>
-       public bool Add(SOLLAZO_GongZuoDiDian_Model model, SqlTransaction tran)
+       public bool Add(SOLLAZO_GongZuoDiDian_Model model, SqlTransaction tran = null)
        {
        	   StringBuilder strSql=new StringBuilder();
            // The column list and the placeholder list are both built from the same columns array
@@ -198,7 +198,7 @@ namespace Marriage_DAL
        /// <summary>
        /// 更新一条记录
        /// </summary>
-       public bool Update(SOLLAZO_GongZuoDiDian_Model model, SqlTransaction tran)
+       public bool Update(SOLLAZO_GongZuoDiDian_Model model, SqlTransaction tran = null)
        {
        	StringBuilder strSql=new StringBuilder();
 			// Every writable column is overwritten. A field left unset on the model replaces the

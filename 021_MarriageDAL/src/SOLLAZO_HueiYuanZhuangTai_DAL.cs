@@ -91,7 +91,7 @@ namespace Marriage_DAL
         /// <summary>
         /// 增加一条数据(动态)
         /// </summary>
-        public bool Add(Marriage_Model.SOLLAZO_HueiYuanZhuangTai_Model model, SqlTransaction tran)
+        public bool Add(Marriage_Model.SOLLAZO_HueiYuanZhuangTai_Model model, SqlTransaction tran = null)
         {
             // Builds, for example, "insert into
             // SOLLAZO_HueiYuanZhuangTai(hyzt_id,hyzt_value,hyzt_sort,hyzt_cdate) values
@@ -142,7 +142,7 @@ namespace Marriage_DAL
         /// <summary>
         /// 更新一条数据(动态)
         /// </summary>
-        public bool Update(Marriage_Model.SOLLAZO_HueiYuanZhuangTai_Model model, SqlTransaction tran)
+        public bool Update(Marriage_Model.SOLLAZO_HueiYuanZhuangTai_Model model, SqlTransaction tran = null)
         {
             // Sets every column in columns, so a model with DateTime.MinValue clears the creation
             // date to NULL.

@@ -88,7 +88,7 @@ namespace Marriage_DAL
         /// <summary>
         /// 增加一条数据(动态)
         /// </summary>
-        public bool Add(Marriage_Model.SOLLAZO_HuenYinZhuangKuang_Model model, SqlTransaction tran)
+        public bool Add(Marriage_Model.SOLLAZO_HuenYinZhuangKuang_Model model, SqlTransaction tran = null)
         {
             // Builds, for example, "insert into
             // SOLLAZO_HuenYinZhuangKuang(hyzk_id,hyzk_value,hyzk_sort,hyzk_cdate) values
@@ -135,7 +135,7 @@ namespace Marriage_DAL
         /// <summary>
         /// 更新一条数据(动态)
         /// </summary>
-        public bool Update(Marriage_Model.SOLLAZO_HuenYinZhuangKuang_Model model, SqlTransaction tran)
+        public bool Update(Marriage_Model.SOLLAZO_HuenYinZhuangKuang_Model model, SqlTransaction tran = null)
         {
             // Every column in columns is overwritten, so DateTime.MinValue in the model sets the
             // creation date to NULL.

@@ -1,4 +1,3 @@
-using Microsoft.ApplicationBlocks.Data;
 using System;
 using System.Data;
 using System.Data.SqlClient;

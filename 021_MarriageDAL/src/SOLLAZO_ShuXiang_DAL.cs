@@ -120,7 +120,7 @@ namespace Marriage_DAL
         /// <summary>
         /// 增加一条数据
         /// </summary>
-        public bool Add(SOLLAZO_ShuXiang_Model model, SqlTransaction tran)
+        public bool Add(SOLLAZO_ShuXiang_Model model, SqlTransaction tran = null)
         {
 
             StringBuilder strSql = new StringBuilder();
@@ -168,7 +168,7 @@ namespace Marriage_DAL
         /// <summary>
         /// 更新一条数据
         /// </summary>
-        public bool Update(SOLLAZO_ShuXiang_Model model, SqlTransaction tran)
+        public bool Update(SOLLAZO_ShuXiang_Model model, SqlTransaction tran = null)
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append(string.Format("update {0} set ", TableName));

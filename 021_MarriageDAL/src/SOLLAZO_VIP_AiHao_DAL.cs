@@ -126,7 +126,7 @@ namespace Marriage_DAL
         /// <param name="model">SOLLAZO_VIP_AiHao实体类</param>
         /// <param name="tran">SqlTransaction类型事务</param>
         /// <returns>成功返回true，反之，false</returns>
-        public bool Add(SOLLAZO_VIP_AiHao_Model model, SqlTransaction tran)
+        public bool Add(SOLLAZO_VIP_AiHao_Model model, SqlTransaction tran = null)
         {
             // Inserts one row. The column list is va_id followed by columns (va_vid, va_ahid), and
             // the values list repeats the same names with "@". Example: "insert into
@@ -186,7 +186,7 @@ namespace Marriage_DAL
         /// <param name="model">SOLLAZO_VIP_AiHao实体类</param>
         /// <param name="tran">SqlTransaction类型事务</param>
         /// <returns>成功返回true,反之，false</returns>
-        public bool Update(SOLLAZO_VIP_AiHao_Model model, SqlTransaction tran)
+        public bool Update(SOLLAZO_VIP_AiHao_Model model, SqlTransaction tran = null)
         {
             // Overwrites every column in columns for the row whose va_id matches. Each field is
             // written, so a field left as Guid.Empty in the model is set to NULL and not kept at

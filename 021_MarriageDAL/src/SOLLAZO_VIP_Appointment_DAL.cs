@@ -346,7 +346,7 @@ namespace Marriage_DAL
         /// <param name="model">SOLLAZO_VIP_Appointment实体类</param>
         /// <param name="tran">SqlTransaction类型事务</param>
         /// <returns>成功返回true，反之，false</returns>
-        public bool Add(SOLLAZO_VIP_Appointment_Model model, SqlTransaction tran)
+        public bool Add(SOLLAZO_VIP_Appointment_Model model, SqlTransaction tran = null)
         {
             // Inserts va_id plus the fourteen columns, with a values list of the same names
             // prefixed by "@". Example: "insert into
@@ -418,7 +418,7 @@ namespace Marriage_DAL
         /// <param name="model">SOLLAZO_VIP_Appointment实体类</param>
         /// <param name="tran">SqlTransaction类型事务</param>
         /// <returns>成功返回true,反之，false</returns>
-        public bool Update(SOLLAZO_VIP_Appointment_Model model, SqlTransaction tran)
+        public bool Update(SOLLAZO_VIP_Appointment_Model model, SqlTransaction tran = null)
         {
             // Sets all fourteen columns for the row matching va_id. Fields left unset in the model
             // overwrite the stored values with NULL; they are not kept.

@@ -93,7 +93,7 @@ namespace Marriage_DAL
 
         #region 公共方法
 
-        public bool Add(Marriage_Model.SOLLAZO_YueJianLeiXing_Model model, SqlTransaction tran)
+        public bool Add(Marriage_Model.SOLLAZO_YueJianLeiXing_Model model, SqlTransaction tran = null)
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append(string.Format("insert into {0}(", TableName));
@@ -135,7 +135,7 @@ namespace Marriage_DAL
             }
         }
 
-        public bool Update(Marriage_Model.SOLLAZO_YueJianLeiXing_Model model, SqlTransaction tran)
+        public bool Update(Marriage_Model.SOLLAZO_YueJianLeiXing_Model model, SqlTransaction tran = null)
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append(string.Format("update {0} set ", TableName));

@@ -104,7 +104,7 @@ namespace Marriage_DAL
 		/// one, the statement runs on its own connection. Returns true only when at least one row
 		/// was affected.
 		/// </summary>
-		public bool Add(Marriage_Model.SOLLAZO_YueJianZhuangTai_Model model, SqlTransaction tran)
+		public bool Add(Marriage_Model.SOLLAZO_YueJianZhuangTai_Model model, SqlTransaction tran = null)
 		{
 			StringBuilder strSql = new StringBuilder();
 			strSql.Append("insert into " + TableName + "(");
@@ -144,7 +144,7 @@ namespace Marriage_DAL
 		/// error, when no row has that id. An empty Guid becomes NULL, and "= NULL" matches
 		/// nothing.
 		/// </summary>
-		public bool Update(Marriage_Model.SOLLAZO_YueJianZhuangTai_Model model, SqlTransaction tran)
+		public bool Update(Marriage_Model.SOLLAZO_YueJianZhuangTai_Model model, SqlTransaction tran = null)
 		{
 			StringBuilder strSql = new StringBuilder();
 			strSql.Append("update " + TableName + " set ");

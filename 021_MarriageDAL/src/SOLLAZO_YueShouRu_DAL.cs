@@ -102,7 +102,7 @@ namespace Marriage_DAL
 		/// Inserts one row, inside the caller's transaction when one is given, or else on its own
 		/// connection. True only when a row was affected.
 		/// </summary>
-		public bool Add(Marriage_Model.SOLLAZO_YueShouRu_Model model, SqlTransaction tran)
+		public bool Add(Marriage_Model.SOLLAZO_YueShouRu_Model model, SqlTransaction tran = null)
 		{
 			StringBuilder strSql = new StringBuilder();
 			strSql.Append("insert into " + TableName + "(");
@@ -141,7 +141,7 @@ namespace Marriage_DAL
 		/// Overwrites value, sort and cdate by id. An empty Guid becomes NULL, matches no row, and
 		/// returns false.
 		/// </summary>
-		public bool Update(Marriage_Model.SOLLAZO_YueShouRu_Model model, SqlTransaction tran)
+		public bool Update(Marriage_Model.SOLLAZO_YueShouRu_Model model, SqlTransaction tran = null)
 		{
 			StringBuilder strSql = new StringBuilder();
 			strSql.Append("update " + TableName + " set ");

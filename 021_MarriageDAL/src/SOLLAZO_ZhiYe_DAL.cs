@@ -122,7 +122,7 @@ namespace Marriage_DAL
 		/// Inserts one row using the transaction when given, otherwise its own connection. Returns
 		/// true when at least one row was affected.
 		/// </summary>
-		public bool Add(Marriage_Model.SOLLAZO_ZhiYe_Model model,SqlTransaction tran)
+		public bool Add(Marriage_Model.SOLLAZO_ZhiYe_Model model,SqlTransaction tran = null)
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append(string.Format("insert into {0}(",TableName));
@@ -164,7 +164,7 @@ namespace Marriage_DAL
 		///</summary>
 		///<param name="model">实体</param>
 		///<param name="tran">事务处理,如果为空有独立的连接处理</param>
-		public bool Update(Marriage_Model.SOLLAZO_ZhiYe_Model model,SqlTransaction tran)
+		public bool Update(Marriage_Model.SOLLAZO_ZhiYe_Model model,SqlTransaction tran = null)
 		{			
 						
 			StringBuilder strSql=new StringBuilder();

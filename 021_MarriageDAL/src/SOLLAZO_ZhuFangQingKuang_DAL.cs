@@ -111,7 +111,7 @@ namespace Marriage_DAL
 		/// <summary>
 		///  增加一条记录
 		/// </summary>
-        public bool Add(Marriage_Model.SOLLAZO_ZhuFangQingKuang_Model model, SqlTransaction tran)
+        public bool Add(Marriage_Model.SOLLAZO_ZhuFangQingKuang_Model model, SqlTransaction tran = null)
         {                        
             StringBuilder strSql = new StringBuilder();
             // With the current columns this builds "insert into
@@ -163,7 +163,7 @@ namespace Marriage_DAL
 		/// <summary>
 		/// 更新一条数据
 		/// </summary>
-		public bool Update(Marriage_Model.SOLLAZO_ZhuFangQingKuang_Model model, SqlTransaction tran)
+		public bool Update(Marriage_Model.SOLLAZO_ZhuFangQingKuang_Model model, SqlTransaction tran = null)
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append(string.Format("update {0} set ", TableName));

@@ -107,7 +107,7 @@ namespace Marriage_DAL
 		/// <summary>
 		///  增加一条记录
 		/// </summary>
-        public bool Add(Marriage_Model.SOLLAZO_ZiNvQingKuang_Model model, SqlTransaction tran)
+        public bool Add(Marriage_Model.SOLLAZO_ZiNvQingKuang_Model model, SqlTransaction tran = null)
         {                        
             StringBuilder strSql = new StringBuilder();
             // Builds "insert into SOLLAZO_ZiNvQingKuang(znqk_id,znqk_value,znqk_sort,znqk_cdate)
@@ -156,7 +156,7 @@ namespace Marriage_DAL
 		/// <summary>
 		/// 更新一条数据
 		/// </summary>
-		public bool Update(Marriage_Model.SOLLAZO_ZiNvQingKuang_Model model, SqlTransaction tran)
+		public bool Update(Marriage_Model.SOLLAZO_ZiNvQingKuang_Model model, SqlTransaction tran = null)
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append(string.Format("update {0} set ", TableName));

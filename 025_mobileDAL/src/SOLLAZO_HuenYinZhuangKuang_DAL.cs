@@ -90,7 +90,7 @@ namespace mobile_DAL
 		/// 添加一条数据
 		/// </summary>
 		/// <returns></returns>
-		public bool Add(SOLLAZO_HuenYinZhuangKuang_Model model,SqlTransaction tran)
+		public bool Add(SOLLAZO_HuenYinZhuangKuang_Model model,SqlTransaction tran = null)
 		{
 			List<SqlParameter> paramList = new List<SqlParameter>();
 
@@ -157,7 +157,7 @@ namespace mobile_DAL
 		/// 修改一条记录
 		/// </summary>
 		/// <returns></returns>
-		public bool Update(SOLLAZO_HuenYinZhuangKuang_Model model,SqlTransaction tran)
+		public bool Update(SOLLAZO_HuenYinZhuangKuang_Model model,SqlTransaction tran = null)
 		{
 			List<SqlParameter> paramList = new List<SqlParameter>();
 			
@@ -209,7 +209,7 @@ namespace mobile_DAL
 		/// <summary>
 		/// 获取单条内容，多用于表单检查
 		/// </summary>
-		public DataRow GetModelData(Guid key,SqlTransaction tran)
+		public DataRow GetModelData(Guid key,SqlTransaction tran = null)
 		{
 			StringBuilder sb = new StringBuilder();
 			sb.Append("Select ");

@@ -108,7 +108,7 @@ namespace mobile_DAL
         /// <summary>
 		///增加方法
 		/// </summary>
-		public bool Add(mobile_Model .SOLLAZO_Message_Model model,System.Data.SqlClient.SqlTransaction tran)
+		public bool Add(mobile_Model .SOLLAZO_Message_Model model,System.Data.SqlClient.SqlTransaction tran = null)
 		{
 			System.Collections.Generic.List<System.Data.SqlClient.SqlParameter> paramList= new System.Collections.Generic.List<System.Data.SqlClient.SqlParameter>(); 
 			System.Collections.Generic.List<string> columnList= new System.Collections.Generic.List<string>(); 
@@ -180,7 +180,7 @@ namespace mobile_DAL
 		/// <summary>
 		///修改方法
 		/// </summary>
-		public bool Update(mobile_Model .SOLLAZO_Message_Model model,System.Data.SqlClient.SqlTransaction tran)
+		public bool Update(mobile_Model .SOLLAZO_Message_Model model,System.Data.SqlClient.SqlTransaction tran = null)
 		{
 			System.Collections.Generic.List<System.Data.SqlClient.SqlParameter> paramList= new System.Collections.Generic.List<System.Data.SqlClient.SqlParameter>(); 
 
@@ -238,7 +238,7 @@ namespace mobile_DAL
 		/// <summary>
 		///获取实体数据
 		/// </summary>
-		public System.Data.DataRow GetModelData(System.Guid key, System.Data.SqlClient.SqlTransaction tran)
+		public System.Data.DataRow GetModelData(System.Guid key, System.Data.SqlClient.SqlTransaction tran = null)
 		{
 			System.Text.StringBuilder sql=new System.Text.StringBuilder();
 			sql.Append("Select ");

@@ -93,7 +93,7 @@ namespace mobile_DAL
         /// <summary>
 		///增加方法
 		/// </summary>
-		public bool Add(mobile_Model .SOLLAZO_MinZu_Model model,System.Data.SqlClient.SqlTransaction tran)
+		public bool Add(mobile_Model .SOLLAZO_MinZu_Model model,System.Data.SqlClient.SqlTransaction tran = null)
 		{
 			System.Collections.Generic.List<System.Data.SqlClient.SqlParameter> paramList= new System.Collections.Generic.List<System.Data.SqlClient.SqlParameter>(); 
 			System.Collections.Generic.List<string> columnList= new System.Collections.Generic.List<string>(); 
@@ -159,7 +159,7 @@ namespace mobile_DAL
 		/// <summary>
 		///修改方法
 		/// </summary>
-		public bool Update(mobile_Model .SOLLAZO_MinZu_Model model,System.Data.SqlClient.SqlTransaction tran)
+		public bool Update(mobile_Model .SOLLAZO_MinZu_Model model,System.Data.SqlClient.SqlTransaction tran = null)
 		{
 			System.Collections.Generic.List<System.Data.SqlClient.SqlParameter> paramList= new System.Collections.Generic.List<System.Data.SqlClient.SqlParameter>(); 
 
@@ -211,7 +211,7 @@ namespace mobile_DAL
 		/// <summary>
 		///获取实体数据
 		/// </summary>
-		public System.Data.DataRow GetModelData(System.Guid key, System.Data.SqlClient.SqlTransaction tran)
+		public System.Data.DataRow GetModelData(System.Guid key, System.Data.SqlClient.SqlTransaction tran = null)
 		{
 			System.Text.StringBuilder sql=new System.Text.StringBuilder();
 			sql.Append("Select ");

@@ -86,7 +86,7 @@ namespace mobile_DAL
 		/// </summary>
 		/// <param name="model">Model</param>
 		/// <returns></returns>
-        public bool Add(mobile_Model.SOLLAZO_VIP_Photo_Model model, SqlTransaction tran)
+        public bool Add(mobile_Model.SOLLAZO_VIP_Photo_Model model, SqlTransaction tran = null)
         {
 			// Columns and parameters are built in step, so the Nth column name always lines up
 			// with the Nth parameter in the VALUES list.
@@ -179,7 +179,7 @@ namespace mobile_DAL
 		/// </summary>
 		/// <param name="model">Model</param>
 		/// <returns></returns>
-        public bool Update(mobile_Model.SOLLAZO_VIP_Photo_Model model, SqlTransaction tran)
+        public bool Update(mobile_Model.SOLLAZO_VIP_Photo_Model model, SqlTransaction tran = null)
         {
 			List<SqlParameter> sqlParams=new List<SqlParameter>();
 
@@ -253,7 +253,7 @@ namespace mobile_DAL
         /// Returns the first row matching the primary key, or null when there is none. The table is
         /// read inside the given transaction when one is supplied.
         /// </summary>
-        public DataRow GetModelData(Guid key,SqlTransaction tran)
+        public DataRow GetModelData(Guid key,SqlTransaction tran = null)
         {
 			StringBuilder strBuild=new StringBuilder();
 			strBuild.Append("Select ");

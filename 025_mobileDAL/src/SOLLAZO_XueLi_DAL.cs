@@ -74,7 +74,7 @@ namespace mobile_DAL
 		/// </summary>
 		/// <param name="model">Model</param>
 		/// <returns></returns>
-        public bool Add(mobile_Model.SOLLAZO_XueLi_Model model, SqlTransaction tran)
+        public bool Add(mobile_Model.SOLLAZO_XueLi_Model model, SqlTransaction tran = null)
         {
 			List<SqlParameter> sqlParams=new List<SqlParameter>();
 			List<string> columnList=new List<string>();
@@ -146,7 +146,7 @@ namespace mobile_DAL
 		/// </summary>
 		/// <param name="model">Model</param>
 		/// <returns></returns>
-        public bool Update(mobile_Model.SOLLAZO_XueLi_Model model, SqlTransaction tran)
+        public bool Update(mobile_Model.SOLLAZO_XueLi_Model model, SqlTransaction tran = null)
         {
 			List<SqlParameter> sqlParams=new List<SqlParameter>();
 
@@ -210,7 +210,7 @@ namespace mobile_DAL
         /// Returns the single option row for the key, or null. The read happens inside the
         /// transaction when one is given.
         /// </summary>
-        public DataRow GetModelData(Guid key,SqlTransaction tran)
+        public DataRow GetModelData(Guid key,SqlTransaction tran = null)
         {
 			StringBuilder strBuild=new StringBuilder();
 			strBuild.Append("Select ");

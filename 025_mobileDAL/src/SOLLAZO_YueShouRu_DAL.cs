@@ -68,7 +68,7 @@ namespace mobile_DAL
         /// <summary>
         /// 增加一条数据
         /// </summary>
-        public bool Add(mobile_Model.SOLLAZO_YueShouRu_Model model, SqlTransaction tran)
+        public bool Add(mobile_Model.SOLLAZO_YueShouRu_Model model, SqlTransaction tran = null)
         {
 
             List<SqlParameter> lstParam = new List<SqlParameter>();
@@ -136,7 +136,7 @@ namespace mobile_DAL
         /// <summary>
         /// 更新一条数据
         /// </summary>
-        public bool Update(mobile_Model.SOLLAZO_YueShouRu_Model model, SqlTransaction tran)
+        public bool Update(mobile_Model.SOLLAZO_YueShouRu_Model model, SqlTransaction tran = null)
         {
             List<SqlParameter> lstParam = new List<SqlParameter>();
             StringBuilder strSql = new StringBuilder();
@@ -189,7 +189,7 @@ namespace mobile_DAL
         /// <summary>
         /// 得到一个对象实体
         /// </summary>
-        public DataRow GetModelData(Guid key, SqlTransaction tran)
+        public DataRow GetModelData(Guid key, SqlTransaction tran = null)
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("Select ");

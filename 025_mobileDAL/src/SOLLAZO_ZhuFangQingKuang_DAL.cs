@@ -87,7 +87,7 @@ namespace mobile_DAL
         /// </summary>
         /// <param name="model">实体类</param>
         /// <param name="tran">SqlTransaction</param>
-        public bool Add(SOLLAZO_ZhuFangQingKuang_Model model, SqlTransaction tran)
+        public bool Add(SOLLAZO_ZhuFangQingKuang_Model model, SqlTransaction tran = null)
         {
             // Only fields the model marks as assigned become columns. Anything left out gets its
             // value from the table, and zfqk_index is never written by this method.
@@ -161,7 +161,7 @@ namespace mobile_DAL
         /// </summary>
         /// <param name="model">实体类</param>
         /// <param name="tran">SqlTransaction</param>
-        public bool Update(SOLLAZO_ZhuFangQingKuang_Model model, SqlTransaction tran)
+        public bool Update(SOLLAZO_ZhuFangQingKuang_Model model, SqlTransaction tran = null)
         {
             List<SqlParameter> paramList = new List<SqlParameter>();
             StringBuilder strSql=new StringBuilder();
@@ -217,7 +217,7 @@ namespace mobile_DAL
         /// <param name="key">主键</param>
         /// <param name="tran">SqlTransaction</param>
         /// <returns>DataRow</returns>
-        public DataRow GetModelData(Guid key, SqlTransaction tran)
+        public DataRow GetModelData(Guid key, SqlTransaction tran = null)
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("Select ");
