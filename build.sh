@@ -4,8 +4,11 @@ set -euo pipefail
 cd "$(dirname "$0")"
 exec 9>/tmp/marriage-build.lock
 flock 9
-for p in stubs/SqlServer stubs/OutsideHosts build/Web tests/Marriage.Tests; do
+for p in stubs/SqlServer stubs/OutsideHosts build/Layers tests/Marriage.Tests; do
   dotnet build "$p" -c Release -nologo -v q -clp:ErrorsOnly
+done
+for part in $(cat build/Web/parts); do
+  dotnet build build/Web/Part.csproj -c Release -nologo -v q -clp:ErrorsOnly -p:Part="$part" -p:BuildProjectReferences=false
 done
 if [ ! -f web/easyui/js/jquery.easyui.min.js ]; then
   rm -rf .run/npm && mkdir -p .run/npm
