@@ -7,7 +7,7 @@ rm -rf .run/db .run/sms.log web/marriage/admin/index/databaseBak
 ./start.sh > .run/start.log 2>&1 || { cat .run/start.log; ./start.sh stop; echo "0 passed, 1 failed"; exit 1; }
 trap './start.sh stop' EXIT
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
-MONO_IOMAP=all mono "$runner" tests/Marriage.Tests/bin/Release/net48/Marriage.Tests.dll -noappdomain -parallel none -xml .run/tests.xml "$@"
+MONO_IOMAP=all mono "$runner" tests/Marriage.Tests/bin/Release/net48/Marriage.Tests.dll -parallel none -xml .run/tests.xml "$@"
 code=$?
 total=$(grep -o 'total="[0-9]*"' .run/tests.xml | head -1 | tr -dc 0-9)
 failed=$(grep -o 'failed="[0-9]*"' .run/tests.xml | head -1 | tr -dc 0-9)

@@ -76,7 +76,7 @@ public partial class marriage_admin_SOLLAZO_VIP_Visit_SOLLAZO_VIP_Visit_Dataview
 
             // count is filled by reference with the total match count across all pages, not just
             // this page.
-            DataTable dt = bll.PageingQuery(page, rows, query, ref count);//执行查询
+            DataTable dt = bll.PageingQuery(page, rows, query, out count);//执行查询
 
             json.Accumulate("total", count);
             JsonArray jsonArray = new JsonArray();
@@ -106,31 +106,31 @@ public partial class marriage_admin_SOLLAZO_VIP_Visit_SOLLAZO_VIP_Visit_Dataview
         if (Request["vv_id"] != null && Request["vv_id"].ToString().Trim() != string.Empty)
         {
             // A value that is not a valid Guid throws here, as do bad dates and numbers below.
-            query.AddParam(bll.GetParam(SOLLAZO_VIP_Visit_DAL.vv_id, new Guid(Request["vv_id"].ToString().Trim())), OperType.Equal);
+            query.AddParam(bll.GetParam(SOLLAZO_VIP_Visit_DAL.vv_id, new Guid(Request["vv_id"].ToString().Trim())), OperType.Equals);
         }
         if (Request["vv_vid"] != null && Request["vv_vid"].ToString().Trim() != string.Empty)
         {
-            query.AddParam(bll.GetParam(SOLLAZO_VIP_Visit_DAL.vv_vid, new Guid(Request["vv_vid"].ToString().Trim())), OperType.Equal);
+            query.AddParam(bll.GetParam(SOLLAZO_VIP_Visit_DAL.vv_vid, new Guid(Request["vv_vid"].ToString().Trim())), OperType.Equals);
         }
         if (Request["vv_date"] != null && Request["vv_date"].ToString().Trim() != string.Empty)
         {
-            query.AddParam(bll.GetParam(SOLLAZO_VIP_Visit_DAL.vv_date, DateTime.Parse(Request["vv_date"].ToString().Trim())), OperType.Equal);
+            query.AddParam(bll.GetParam(SOLLAZO_VIP_Visit_DAL.vv_date, DateTime.Parse(Request["vv_date"].ToString().Trim())), OperType.Equals);
         }
         if (Request["vv_content"] != null && Request["vv_content"].ToString().Trim() != string.Empty)
         {
-            query.AddParam(bll.GetParam(SOLLAZO_VIP_Visit_DAL.vv_content, Request["vv_content"].ToString().Trim()), OperType.Equal);
+            query.AddParam(bll.GetParam(SOLLAZO_VIP_Visit_DAL.vv_content, Request["vv_content"].ToString().Trim()), OperType.Equals);
         }
         if (Request["vv_record"] != null && Request["vv_record"].ToString().Trim() != string.Empty)
         {
-            query.AddParam(bll.GetParam(SOLLAZO_VIP_Visit_DAL.vv_record, Request["vv_record"].ToString().Trim()), OperType.Equal);
+            query.AddParam(bll.GetParam(SOLLAZO_VIP_Visit_DAL.vv_record, Request["vv_record"].ToString().Trim()), OperType.Equals);
         }
         if (Request["vv_index"] != null && Request["vv_index"].ToString().Trim() != string.Empty)
         {
-            query.AddParam(bll.GetParam(SOLLAZO_VIP_Visit_DAL.vv_index, Convert.ToInt32(Request["vv_index"].ToString().Trim())), OperType.Equal);
+            query.AddParam(bll.GetParam(SOLLAZO_VIP_Visit_DAL.vv_index, Convert.ToInt32(Request["vv_index"].ToString().Trim())), OperType.Equals);
         }
         if (Request["vv_cdate"] != null && Request["vv_cdate"].ToString().Trim() != string.Empty)
         {
-            query.AddParam(bll.GetParam(SOLLAZO_VIP_Visit_DAL.vv_cdate, DateTime.Parse(Request["vv_cdate"].ToString().Trim())), OperType.Equal);
+            query.AddParam(bll.GetParam(SOLLAZO_VIP_Visit_DAL.vv_cdate, DateTime.Parse(Request["vv_cdate"].ToString().Trim())), OperType.Equals);
         }
     }
 }

@@ -39,11 +39,11 @@ public partial class marriage_admin_SOLLAZO_VIP_Consume_SOLLAZO_VIP_Consume_Prin
             query.AddOrder(SOLLAZO_VIP_Consume_DAL.vc_xfDate, true);
             query.AddOrder(SOLLAZO_VIP_Consume_DAL.vc_index);
 
-            query.AddParam(bll.GetParam(SOLLAZO_VIP_Consume_DAL.vc_vid, new Guid(Request["vc_vid"].ToString().Trim())), OperType.symbol_equal);
+            query.AddParam(bll.GetParam(SOLLAZO_VIP_Consume_DAL.vc_vid, new Guid(Request["vc_vid"].ToString().Trim())), OperType.Equals);
 
             if (Request["all"] != null && Request["all"].ToString() != string.Empty)
             {
-                query.AddParam(bll.GetParam(SOLLAZO_VIP_Consume_DAL.vc_cemp, new Guid(Request["all"].ToString())), OperType.symbol_equal);
+                query.AddParam(bll.GetParam(SOLLAZO_VIP_Consume_DAL.vc_cemp, new Guid(Request["all"].ToString())), OperType.Equals);
             }
 
             DataTable dt = bll.QueryData(query);

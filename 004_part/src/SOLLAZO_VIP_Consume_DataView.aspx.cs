@@ -53,11 +53,11 @@ public partial class marriage_admin_SOLLAZO_VIP_Consume_SOLLAZO_VIP_Consume_Data
 
             if (!auth.Contains(SOLLAZO_VIP_Consume_BLL.ConsumeAllShow))
             {
-                query.AddParam(bll.GetParam(SOLLAZO_VIP_Consume_DAL.vc_cemp, auth.UserModel().ea_eid), OperType.Eq);
+                query.AddParam(bll.GetParam(SOLLAZO_VIP_Consume_DAL.vc_cemp, auth.UserModel().ea_eid), OperType.Equals);
             }
 
             BuildQuery(query);
-            DataTable dt = bll.PageingQuery(page, rows, query, ref totalCount);
+            DataTable dt = bll.PageingQuery(page, rows, query, out totalCount);
             jsonObj.Accumulate("total", totalCount);
 
             JsonArray arr = new JsonArray();
@@ -88,42 +88,42 @@ public partial class marriage_admin_SOLLAZO_VIP_Consume_SOLLAZO_VIP_Consume_Data
             
             if (Request["vc_id"] != null && Request["vc_id"].ToString().Trim() != string.Empty)
             {
-                query.AddParam(bll.GetParam(SOLLAZO_VIP_Consume_DAL.vc_id, new Guid(Request["vc_id"].ToString().Trim())), OperType.Eq);
+                query.AddParam(bll.GetParam(SOLLAZO_VIP_Consume_DAL.vc_id, new Guid(Request["vc_id"].ToString().Trim())), OperType.Equals);
             }
             
             if (Request["vc_index"] != null && Request["vc_index"].ToString().Trim() != string.Empty)
             {
-                query.AddParam(bll.GetParam(SOLLAZO_VIP_Consume_DAL.vc_index, Convert.ToInt32(Request["vc_index"].ToString().Trim())), OperType.Eq);
+                query.AddParam(bll.GetParam(SOLLAZO_VIP_Consume_DAL.vc_index, Convert.ToInt32(Request["vc_index"].ToString().Trim())), OperType.Equals);
             }
             
             if (Request["vc_vid"] != null && Request["vc_vid"].ToString().Trim() != string.Empty)
             {
-                query.AddParam(bll.GetParam(SOLLAZO_VIP_Consume_DAL.vc_vid, new Guid(Request["vc_vid"].ToString().Trim())), OperType.Eq);
+                query.AddParam(bll.GetParam(SOLLAZO_VIP_Consume_DAL.vc_vid, new Guid(Request["vc_vid"].ToString().Trim())), OperType.Equals);
             }
             
             if (Request["vc_Amount"] != null && Request["vc_Amount"].ToString().Trim() != string.Empty)
             {
-                query.AddParam(bll.GetParam(SOLLAZO_VIP_Consume_DAL.vc_Amount, Convert.ToDecimal(Request["vc_Amount"].ToString().Trim())), OperType.Eq);
+                query.AddParam(bll.GetParam(SOLLAZO_VIP_Consume_DAL.vc_Amount, Convert.ToDecimal(Request["vc_Amount"].ToString().Trim())), OperType.Equals);
             }
             
             if (Request["vc_xflxid"] != null && Request["vc_xflxid"].ToString().Trim() != string.Empty)
             {
-                query.AddParam(bll.GetParam(SOLLAZO_VIP_Consume_DAL.vc_xflxid, new Guid(Request["vc_xflxid"].ToString().Trim())), OperType.Eq);
+                query.AddParam(bll.GetParam(SOLLAZO_VIP_Consume_DAL.vc_xflxid, new Guid(Request["vc_xflxid"].ToString().Trim())), OperType.Equals);
             }
             
             if (Request["vc_jffsid"] != null && Request["vc_jffsid"].ToString().Trim() != string.Empty)
             {
-                query.AddParam(bll.GetParam(SOLLAZO_VIP_Consume_DAL.vc_jffsid, new Guid(Request["vc_jffsid"].ToString().Trim())), OperType.Eq);
+                query.AddParam(bll.GetParam(SOLLAZO_VIP_Consume_DAL.vc_jffsid, new Guid(Request["vc_jffsid"].ToString().Trim())), OperType.Equals);
             }
             
             if (Request["vc_xfDate"] != null && Request["vc_xfDate"].ToString().Trim() != string.Empty)
             {
-                query.AddParam(bll.GetParam(SOLLAZO_VIP_Consume_DAL.vc_xfDate, DateTime.Parse(Request["vc_xfDate"].ToString().Trim())), OperType.Eq);
+                query.AddParam(bll.GetParam(SOLLAZO_VIP_Consume_DAL.vc_xfDate, DateTime.Parse(Request["vc_xfDate"].ToString().Trim())), OperType.Equals);
             }
             
             if (Request["vc_note"] != null && Request["vc_note"].ToString().Trim() != string.Empty)
             {
-                query.AddParam(bll.GetParam(SOLLAZO_VIP_Consume_DAL.vc_note, Request["vc_note"].ToString().Trim()), OperType.Eq);
+                query.AddParam(bll.GetParam(SOLLAZO_VIP_Consume_DAL.vc_note, Request["vc_note"].ToString().Trim()), OperType.Equals);
             }
             
     }

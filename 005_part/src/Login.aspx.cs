@@ -36,7 +36,7 @@ public partial class marriage_login_Login : System.Web.UI.Page
 
         // The licence is checked on every click; if it fails, the user is sent to registration and
         // the credentials are never checked.
-        isvalid = reg.CheckKeyOnline(ref errmsg);
+        isvalid = reg.CheckKeyOnline(out errmsg);
         if (!isvalid)
         {
             MessageBox.WriterScript(this, "alert('" + errmsg + "');location.href='/marriage/login/regsiter/Register.aspx'");

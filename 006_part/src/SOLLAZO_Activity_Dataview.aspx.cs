@@ -59,7 +59,7 @@ public partial class marriage_admin_SOLLAZO_Activity_SOLLAZO_Activity_Dataview :
             //不是管理所有活动的
             if (auth.NotContains(SOLLAZO_Activity_BLL.ActivityAllShow))
             {
-                query.AddParam(bll.GetParam(SOLLAZO_Activity_DAL.a_cemp, auth.UserModel().ea_eid), OperType.Equal);
+                query.AddParam(bll.GetParam(SOLLAZO_Activity_DAL.a_cemp, auth.UserModel().ea_eid), OperType.Equals);
             }
 
             DataTable dt = bll.PageingQuery(page, rows, query, out total);
@@ -97,39 +97,39 @@ public partial class marriage_admin_SOLLAZO_Activity_SOLLAZO_Activity_Dataview :
     {
         if (Request["a_id"] != null && Request["a_id"].ToString().Trim() != string.Empty)
         {
-            query.AddParam(bll.GetParam(SOLLAZO_Activity_DAL.a_id, new Guid(Request["a_id"].ToString().Trim())), OperType.Equal);
+            query.AddParam(bll.GetParam(SOLLAZO_Activity_DAL.a_id, new Guid(Request["a_id"].ToString().Trim())), OperType.Equals);
         }
         if (Request["a_date"] != null && Request["a_date"].ToString().Trim() != string.Empty)
         {
-            query.AddParam(bll.GetParam(SOLLAZO_Activity_DAL.a_date, DateTime.Parse(Request["a_date"].ToString().Trim())), OperType.Equal);
+            query.AddParam(bll.GetParam(SOLLAZO_Activity_DAL.a_date, DateTime.Parse(Request["a_date"].ToString().Trim())), OperType.Equals);
         }
         if (Request["a_info"] != null && Request["a_info"].ToString().Trim() != string.Empty)
         {
-            query.AddParam(bll.GetParam(SOLLAZO_Activity_DAL.a_info, Request["a_info"].ToString().Trim()), OperType.BeginLike);
+            query.AddParam(bll.GetParam(SOLLAZO_Activity_DAL.a_info, Request["a_info"].ToString().Trim()), OperType.StartContains);
         }
         if (Request["a_all"] != null && Request["a_all"].ToString().Trim() != string.Empty)
         {
-            query.AddParam(bll.GetParam(SOLLAZO_Activity_DAL.a_all, Convert.ToBoolean(Request["a_all"].ToString().Trim())), OperType.Equal);
+            query.AddParam(bll.GetParam(SOLLAZO_Activity_DAL.a_all, Convert.ToBoolean(Request["a_all"].ToString().Trim())), OperType.Equals);
         }
         if (Request["a_cemp"] != null && Request["a_cemp"].ToString().Trim() != string.Empty)
         {
-            query.AddParam(bll.GetParam(SOLLAZO_Activity_DAL.a_cemp, new Guid(Request["a_cemp"].ToString().Trim())), OperType.Equal);
+            query.AddParam(bll.GetParam(SOLLAZO_Activity_DAL.a_cemp, new Guid(Request["a_cemp"].ToString().Trim())), OperType.Equals);
         }
         if (Request["a_sort"] != null && Request["a_sort"].ToString().Trim() != string.Empty)
         {
-            query.AddParam(bll.GetParam(SOLLAZO_Activity_DAL.a_sort, Convert.ToInt32(Request["a_sort"].ToString().Trim())), OperType.Equal);
+            query.AddParam(bll.GetParam(SOLLAZO_Activity_DAL.a_sort, Convert.ToInt32(Request["a_sort"].ToString().Trim())), OperType.Equals);
         }
         if (Request["a_cdate"] != null && Request["a_cdate"].ToString().Trim() != string.Empty)
         {
-            query.AddParam(bll.GetParam(SOLLAZO_Activity_DAL.a_cdate, DateTime.Parse(Request["a_cdate"].ToString().Trim())), OperType.Equal);
+            query.AddParam(bll.GetParam(SOLLAZO_Activity_DAL.a_cdate, DateTime.Parse(Request["a_cdate"].ToString().Trim())), OperType.Equals);
         }
         if (Request["sa_date"] != null && Request["sa_date"].ToString().Trim() != string.Empty)
         {
-            query.AddParam(bll.GetParam(SOLLAZO_Activity_DAL.a_date, DateTime.Parse(Request["sa_date"].ToString().Trim())), OperType.MoreOrEqual);
+            query.AddParam(bll.GetParam(SOLLAZO_Activity_DAL.a_date, DateTime.Parse(Request["sa_date"].ToString().Trim())), OperType.GreaterThanAndEquals);
         }
         if (Request["ea_date"] != null && Request["ea_date"].ToString().Trim() != string.Empty)
         {
-            query.AddParam(bll.GetParam(SOLLAZO_Activity_DAL.a_date, DateTime.Parse(Request["ea_date"].ToString().Trim())), OperType.LessOrEqual);
+            query.AddParam(bll.GetParam(SOLLAZO_Activity_DAL.a_date, DateTime.Parse(Request["ea_date"].ToString().Trim())), OperType.LessThanAndEquals);
         }
     }
 }

@@ -21,9 +21,12 @@ public partial class marriage_admin_SOLLAZO_VIP_SOLLAZO_VIP_Edit : System.Web.UI
     {
         SOLLAZO_Employee_Account_BLL.AdminNotLoginBack();
         authlist = new SOLLAZO_Authority_List();
-        // Response.End stops the request, so nothing below runs without the VIPEdit right. This
-        // covers the submit postback too, because the check runs before the IsPostBack test.
-        if (!authlist.Contains(SOLLAZO_VIP_BLL.VIPEdit))
+        // Without an id the form adds a member (the menu's 会员添加 and the list's add button open
+        // it so), which takes the VIPAdd right; with an id it edits that member, which takes the
+        // VIPEdit right.
+        // Response.End stops the request, so nothing below runs without the right. This covers the
+        // submit postback too, because the check runs before the IsPostBack test.
+        if (!authlist.Contains(Request["id"] == null ? SOLLAZO_VIP_BLL.VIPAdd : SOLLAZO_VIP_BLL.VIPEdit))
         {
             Response.Write("没有权限");
             Response.End();
@@ -258,14 +261,46 @@ public partial class marriage_admin_SOLLAZO_VIP_SOLLAZO_VIP_Edit : System.Web.UI
             }
             else
             {
-                // Without an id there is nothing to edit, so the response stops here instead of
-                // showing an empty form.
-                Response.Write("无效参数！");
-                Response.End();
+                // Without an id the form starts empty, to add a member.
+                InitAdd();
             }
 
         }
     }
+    /// <summary>
+    /// The empty form of a new member: the lists bound, the join date today, the recording
+    /// employee the current user's (an administrator may pick another, as on edit), and every
+    /// partner requirement off, so its boxes are disabled as on edit.
+    /// </summary>
+    private void InitAdd()
+    {
+        bindParams();
+        if (authlist.UserModel().ea_isAdmin)
+        {
+            ddlv_cemp.ReadOnly = false;
+            ddlv_cemp.BackColor = System.Drawing.Color.White;
+            ddlv_cemp.Attributes["ReadOnly"] = "ReadOnly";
+            hfSelectEmp.Visible = true;
+            rfvcemp.Visible = true;
+        }
+        else
+        {
+            ddlv_cemp.ReadOnly = true;
+        }
+        Guid emp = authlist.UserModel().ea_eid;
+        hfEmpID.Value = emp == Guid.Empty ? string.Empty : emp.ToString();
+        SOLLAZO_Employee_Model empModel = emp == Guid.Empty ? null : new SOLLAZO_Employee_BLL().GetModel(emp);
+        ddlv_cemp.Text = empModel != null ? empModel.e_name : string.Empty;
+        txtv_ruhueiriqi.Text = DateTime.Now.ToString("yyyy年MM月dd日");
+        foreach (WebControl box in new WebControl[] {
+            ddlv_dzinvqingkuang, ddlv_dzhufangqingkuang, ddlv_dbeicheqingkuang, ddlv_dzhiye, ddlv_dhujidi,
+            ddlv_djuzhudi, ddlv_dgongzuodidian, ddlv_dshifouxiyan, ddlv_dshifouhejiu, ddlv_dhyzhuangkuang,
+            txtv_dmnianling, txtv_dxnianling, txtv_dmshengao, txtv_dxshengao, ddlv_dmxueli, ddlv_dmyueshouru })
+        {
+            box.Attributes["disabled"] = "disabled";
+        }
+    }
+
     /// <summary>
     /// 绑定参数列表
     /// </summary>
@@ -393,6 +428,9 @@ public partial class marriage_admin_SOLLAZO_VIP_SOLLAZO_VIP_Edit : System.Web.UI
     /// <param name="e"></param>
     protected void btnSubmit_Click(object sender, EventArgs e)
     {
+        // A form opened without an id adds a member (Page_Load checked the add right).
+        bool adding = Request["id"] == null;
+
         #region 验证整数类型输入
 
         // Each check returns after showing a single message. Only the first failing field is
@@ -663,7 +701,22 @@ public partial class marriage_admin_SOLLAZO_VIP_SOLLAZO_VIP_Edit : System.Web.UI
         SOLLAZO_VIP_BLL bll = new SOLLAZO_VIP_BLL();
         // The record is reloaded and only the form fields are overwritten on it. Fields this page
         // does not show keep their stored values.
-        SOLLAZO_VIP_Model model = bll.GetModel(new Guid(this.ViewState["key"].ToString()));
+        SOLLAZO_VIP_Model model;
+        if (adding)
+        {
+            // A new member: a new key, no photo yet, recorded now by the current user's employee
+            // (an administrator's choice in hfEmpID replaces it below). The requirement limits
+            // stay 0 and empty unless their requirement is on.
+            model = new SOLLAZO_VIP_Model();
+            model.v_id = Guid.NewGuid();
+            model.v_zhaopian = string.Empty;
+            model.v_cemp = authlist.UserModel().ea_eid;
+            model.v_cdate = DateTime.Now;
+        }
+        else
+        {
+            model = bll.GetModel(new Guid(this.ViewState["key"].ToString()));
+        }
         // The duplicate check runs only when the number has changed. Otherwise the record would
         // always find its own number and could never be saved.
         if (v_numberID != model.v_numberID)
@@ -855,9 +908,16 @@ public partial class marriage_admin_SOLLAZO_VIP_SOLLAZO_VIP_Edit : System.Web.UI
                 keys.Add(new Guid(item.Value));
             }
         }
-        bool rs = bll.Update(model, keys);
+        bool rs = adding ? bll.Add(model, keys) : bll.Update(model, keys);
 
-        if (rs)
+        if (rs && adding)
+        {
+            // A new member is last in the list's entry order. Opened from the list, the pop-up
+            // closes and the list shows its last page; opened from the menu, the form starts
+            // empty again for the next member.
+            MessageBox.WriterScript(this, "alert('会员已保存！');if(window.opener&&window.opener.reload){window.opener.reload('last');window.close();}else{location.href=location.pathname;}");
+        }
+        else if (rs)
         {
             // On success the pop-up closes itself and reloads the window that opened it, so the
             // list shows the changes.

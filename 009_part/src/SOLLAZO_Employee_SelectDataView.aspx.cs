@@ -47,7 +47,7 @@ public partial class marriage_admin_SOLLAZO_Employee_SOLLAZO_Employee_SelectData
             {
                 query.AddOrder(Request["sort"].ToString(), Request["order"] == "desc" ? true : false);
             }
-            query.AddParam(bll.GetParam(SOLLAZO_Employee_DAL.e_show, true), OperType.AND);
+            query.AddParam(bll.GetParam(SOLLAZO_Employee_DAL.e_show, true), OperType.Equals);
             query.AddOrder(SOLLAZO_Employee_DAL.e_index);
             //构造搜索条件的query参数
             BuildQuery(query);
@@ -85,55 +85,55 @@ public partial class marriage_admin_SOLLAZO_Employee_SOLLAZO_Employee_SelectData
            {
             if (Request["e_id"] != null &&Request["e_id"].ToString().Trim() != string.Empty)
             {
-                query.AddParam(bll.GetParam(SOLLAZO_Employee_DAL.e_id, new Guid(Request["e_id"].ToString().Trim())), OperType.AND);
+                query.AddParam(bll.GetParam(SOLLAZO_Employee_DAL.e_id, new Guid(Request["e_id"].ToString().Trim())), OperType.Equals);
             }
             if (Request["e_name"] != null &&Request["e_name"].ToString().Trim() != string.Empty)
             {
-                query.AddParam(bll.GetParam(SOLLAZO_Employee_DAL.e_name, Request["e_name"].ToString().Trim()), OperType.Like);
+                query.AddParam(bll.GetParam(SOLLAZO_Employee_DAL.e_name, Request["e_name"].ToString().Trim()), OperType.Contains);
             }
             if (Request["e_sex"] != null &&Request["e_sex"].ToString().Trim() != string.Empty)
             {
-                query.AddParam(bll.GetParam(SOLLAZO_Employee_DAL.e_sex, Request["e_sex"].ToString().Trim()), OperType.AND);
+                query.AddParam(bll.GetParam(SOLLAZO_Employee_DAL.e_sex, Request["e_sex"].ToString().Trim()), OperType.Equals);
             }
             if (Request["e_idCard"] != null &&Request["e_idCard"].ToString().Trim() != string.Empty)
             {
-                query.AddParam(bll.GetParam(SOLLAZO_Employee_DAL.e_idCard, Request["e_idCard"].ToString().Trim()), OperType.Like);
+                query.AddParam(bll.GetParam(SOLLAZO_Employee_DAL.e_idCard, Request["e_idCard"].ToString().Trim()), OperType.Contains);
             }
             if (Request["e_nativePlace"] != null &&Request["e_nativePlace"].ToString().Trim() != string.Empty)
             {
-                query.AddParam(bll.GetParam(SOLLAZO_Employee_DAL.e_nativePlace, Request["e_nativePlace"].ToString().Trim()), OperType.AND);
+                query.AddParam(bll.GetParam(SOLLAZO_Employee_DAL.e_nativePlace, Request["e_nativePlace"].ToString().Trim()), OperType.Equals);
             }
             if (Request["e_contact"] != null &&Request["e_contact"].ToString().Trim() != string.Empty)
             {
-                query.AddParam(bll.GetParam(SOLLAZO_Employee_DAL.e_contact, Request["e_contact"].ToString().Trim()), OperType.Like);
+                query.AddParam(bll.GetParam(SOLLAZO_Employee_DAL.e_contact, Request["e_contact"].ToString().Trim()), OperType.Contains);
             }
             if (Request["e_wdate"] != null &&Request["e_wdate"].ToString().Trim() != string.Empty)
             {
-                query.AddParam(bll.GetParam(SOLLAZO_Employee_DAL.e_wdate, DateTime.Parse(Request["e_wdate"].ToString().Trim())), OperType.AND);
+                query.AddParam(bll.GetParam(SOLLAZO_Employee_DAL.e_wdate, DateTime.Parse(Request["e_wdate"].ToString().Trim())), OperType.Equals);
             }
             if (Request["e_index"] != null &&Request["e_index"].ToString().Trim() != string.Empty)
             {
-                query.AddParam(bll.GetParam(SOLLAZO_Employee_DAL.e_index, Convert.ToInt32(Request["e_index"].ToString().Trim())), OperType.AND);
+                query.AddParam(bll.GetParam(SOLLAZO_Employee_DAL.e_index, Convert.ToInt32(Request["e_index"].ToString().Trim())), OperType.Equals);
             }
             if (Request["e_sort"] != null &&Request["e_sort"].ToString().Trim() != string.Empty)
             {
-                query.AddParam(bll.GetParam(SOLLAZO_Employee_DAL.e_sort, Convert.ToInt32(Request["e_sort"].ToString().Trim())), OperType.AND);
+                query.AddParam(bll.GetParam(SOLLAZO_Employee_DAL.e_sort, Convert.ToInt32(Request["e_sort"].ToString().Trim())), OperType.Equals);
             }
             if (Request["e_cdate"] != null &&Request["e_cdate"].ToString().Trim() != string.Empty)
             {
-                query.AddParam(bll.GetParam(SOLLAZO_Employee_DAL.e_cdate, DateTime.Parse(Request["e_cdate"].ToString().Trim())), OperType.AND);
+                query.AddParam(bll.GetParam(SOLLAZO_Employee_DAL.e_cdate, DateTime.Parse(Request["e_cdate"].ToString().Trim())), OperType.Equals);
             }
             if (Request["e_udate"] != null &&Request["e_udate"].ToString().Trim() != string.Empty)
             {
-                query.AddParam(bll.GetParam(SOLLAZO_Employee_DAL.e_udate, DateTime.Parse(Request["e_udate"].ToString().Trim())), OperType.AND);
+                query.AddParam(bll.GetParam(SOLLAZO_Employee_DAL.e_udate, DateTime.Parse(Request["e_udate"].ToString().Trim())), OperType.Equals);
             }
             if (Request["e_lgdate"] != null &&Request["e_lgdate"].ToString().Trim() != string.Empty)
             {
-                query.AddParam(bll.GetParam(SOLLAZO_Employee_DAL.e_lgdate, DateTime.Parse(Request["e_lgdate"].ToString().Trim())), OperType.AND);
+                query.AddParam(bll.GetParam(SOLLAZO_Employee_DAL.e_lgdate, DateTime.Parse(Request["e_lgdate"].ToString().Trim())), OperType.Equals);
             }
             if (Request["e_note"] != null &&Request["e_note"].ToString().Trim() != string.Empty)
             {
-                query.AddParam(bll.GetParam(SOLLAZO_Employee_DAL.e_note, Request["e_note"].ToString().Trim()), OperType.AND);
+                query.AddParam(bll.GetParam(SOLLAZO_Employee_DAL.e_note, Request["e_note"].ToString().Trim()), OperType.Equals);
             }
         }
 }

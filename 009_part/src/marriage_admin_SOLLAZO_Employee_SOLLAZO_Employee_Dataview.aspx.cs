@@ -68,15 +68,15 @@ public partial class marriage_admin_SOLLAZO_Employee_SOLLAZO_Employee_Dataview :
 			}
 			// Records whose e_show flag is false are never listed, whatever filters the client
 			// sends.
-			query.AddParam(bll.GetParam(SOLLAZO_Employee_DAL.e_show, true), OperType.et);
+			query.AddParam(bll.GetParam(SOLLAZO_Employee_DAL.e_show, true), OperType.Equals);
 			// This ordering is added after any requested sort, so it only breaks ties. When no
 			// sort is requested, it is the only ordering.
 			query.AddOrder(SOLLAZO_Employee_DAL.e_index);
 			//查询条件
 			BuildQuery(query);
-			// The total comes back through the ref argument as the count of all matching records.
+			// The total comes back through the out argument as the count of all matching records.
 			// dt holds only the requested page, e.g. page 3 with rows 20 gives records 41 to 60.
-			DataTable dt = bll.PageingQuery(page, rows, query, ref total);
+			DataTable dt = bll.PageingQuery(page, rows, query, out total);
 			json.Accumulate("total", total);
 			JsonArray data = new JsonArray();
 			for (int i = 0; i < dt.Rows.Count; i++)
@@ -133,66 +133,66 @@ public partial class marriage_admin_SOLLAZO_Employee_SOLLAZO_Employee_Dataview :
 		{
 			// new Guid throws FormatException on text that is not a GUID, which aborts the whole
 			// request.
-			query.AddParam(bll.GetParam(SOLLAZO_Employee_DAL.e_id,new Guid(Request["e_id"].ToString().Trim())), OperType.et);
+			query.AddParam(bll.GetParam(SOLLAZO_Employee_DAL.e_id,new Guid(Request["e_id"].ToString().Trim())), OperType.Equals);
 		}
 		
 		
 		if (Request["e_name"] != null && Request["e_name"].ToString().Trim() != string.Empty)
 		{
 			// Name, ID card and contact use a like match. Every other filter uses an exact match.
-			query.AddParam(bll.GetParam(SOLLAZO_Employee_DAL.e_name,Request["e_name"].ToString().Trim()), OperType.like);
+			query.AddParam(bll.GetParam(SOLLAZO_Employee_DAL.e_name,Request["e_name"].ToString().Trim()), OperType.Contains);
 		}
 		if (Request["e_sex"] != null && Request["e_sex"].ToString().Trim() != string.Empty)
 		{
-			query.AddParam(bll.GetParam(SOLLAZO_Employee_DAL.e_sex,Request["e_sex"].ToString().Trim()), OperType.et);
+			query.AddParam(bll.GetParam(SOLLAZO_Employee_DAL.e_sex,Request["e_sex"].ToString().Trim()), OperType.Equals);
 		}
 		if (Request["e_idCard"] != null && Request["e_idCard"].ToString().Trim() != string.Empty)
 		{
-			query.AddParam(bll.GetParam(SOLLAZO_Employee_DAL.e_idCard,Request["e_idCard"].ToString().Trim()), OperType.like);
+			query.AddParam(bll.GetParam(SOLLAZO_Employee_DAL.e_idCard,Request["e_idCard"].ToString().Trim()), OperType.Contains);
 		}
 		if (Request["e_nativePlace"] != null && Request["e_nativePlace"].ToString().Trim() != string.Empty)
 		{
-			query.AddParam(bll.GetParam(SOLLAZO_Employee_DAL.e_nativePlace,Request["e_nativePlace"].ToString().Trim()), OperType.et);
+			query.AddParam(bll.GetParam(SOLLAZO_Employee_DAL.e_nativePlace,Request["e_nativePlace"].ToString().Trim()), OperType.Equals);
 		}
 		if (Request["e_contact"] != null && Request["e_contact"].ToString().Trim() != string.Empty)
 		{
-			query.AddParam(bll.GetParam(SOLLAZO_Employee_DAL.e_contact,Request["e_contact"].ToString().Trim()), OperType.like);
+			query.AddParam(bll.GetParam(SOLLAZO_Employee_DAL.e_contact,Request["e_contact"].ToString().Trim()), OperType.Contains);
 		}
 		
 		if (Request["e_wdate"] != null && Request["e_wdate"].ToString().Trim() != string.Empty)
 		{
-			// DateTime.Parse follows the server's culture, and the et operator needs an exact
+			// DateTime.Parse follows the server's culture, and the Equals operator needs an exact
 			// date-time match, not a same-day match.
-			query.AddParam(bll.GetParam(SOLLAZO_Employee_DAL.e_wdate,DateTime.Parse(Request["e_wdate"].ToString().Trim())), OperType.et);
+			query.AddParam(bll.GetParam(SOLLAZO_Employee_DAL.e_wdate,DateTime.Parse(Request["e_wdate"].ToString().Trim())), OperType.Equals);
 		}
 		
 		if (Request["e_index"] != null && Request["e_index"].ToString().Trim() != string.Empty)
 		{
 			// Convert.ToInt32 throws on non-numeric or out-of-range text.
-			query.AddParam(bll.GetParam(SOLLAZO_Employee_DAL.e_index,Convert.ToInt32(Request["e_index"].ToString().Trim())), OperType.et);
+			query.AddParam(bll.GetParam(SOLLAZO_Employee_DAL.e_index,Convert.ToInt32(Request["e_index"].ToString().Trim())), OperType.Equals);
 		}
 		if (Request["e_sort"] != null && Request["e_sort"].ToString().Trim() != string.Empty)
 		{
-			query.AddParam(bll.GetParam(SOLLAZO_Employee_DAL.e_sort,Convert.ToInt32(Request["e_sort"].ToString().Trim())), OperType.et);
+			query.AddParam(bll.GetParam(SOLLAZO_Employee_DAL.e_sort,Convert.ToInt32(Request["e_sort"].ToString().Trim())), OperType.Equals);
 		}
 		
 		if (Request["e_cdate"] != null && Request["e_cdate"].ToString().Trim() != string.Empty)
 		{
-			query.AddParam(bll.GetParam(SOLLAZO_Employee_DAL.e_cdate,DateTime.Parse(Request["e_cdate"].ToString().Trim())), OperType.et);
+			query.AddParam(bll.GetParam(SOLLAZO_Employee_DAL.e_cdate,DateTime.Parse(Request["e_cdate"].ToString().Trim())), OperType.Equals);
 		}
 		
 		if (Request["e_udate"] != null && Request["e_udate"].ToString().Trim() != string.Empty)
 		{
-			query.AddParam(bll.GetParam(SOLLAZO_Employee_DAL.e_udate,DateTime.Parse(Request["e_udate"].ToString().Trim())), OperType.et);
+			query.AddParam(bll.GetParam(SOLLAZO_Employee_DAL.e_udate,DateTime.Parse(Request["e_udate"].ToString().Trim())), OperType.Equals);
 		}
 		
 		if (Request["e_lgdate"] != null && Request["e_lgdate"].ToString().Trim() != string.Empty)
 		{
-			query.AddParam(bll.GetParam(SOLLAZO_Employee_DAL.e_lgdate,DateTime.Parse(Request["e_lgdate"].ToString().Trim())), OperType.et);
+			query.AddParam(bll.GetParam(SOLLAZO_Employee_DAL.e_lgdate,DateTime.Parse(Request["e_lgdate"].ToString().Trim())), OperType.Equals);
 		}
 		if (Request["e_note"] != null && Request["e_note"].ToString().Trim() != string.Empty)
 		{
-			query.AddParam(bll.GetParam(SOLLAZO_Employee_DAL.e_note,Request["e_note"].ToString().Trim()), OperType.et);
+			query.AddParam(bll.GetParam(SOLLAZO_Employee_DAL.e_note,Request["e_note"].ToString().Trim()), OperType.Equals);
 		}
 		
 		

@@ -59,29 +59,29 @@ public class mobile_Show : System.Web.UI.Page
         //条件为空时不参与筛选
         if (!string.IsNullOrEmpty(sex))
         {
-            swher.Add("v_xingbie", sex, OperType.str, false);
+            swher.Add("v_xingbie", sex, OperType.Equals, false);
         }
         if (!string.IsNullOrEmpty(area))
         {
-            swher.Add("v_jiguan", area, OperType.str, false);
+            swher.Add("v_jiguan", area, OperType.Equals, false);
         }
         if (!string.IsNullOrEmpty(agefrom))
         {
-            // agefrom and ageto use OperType.str1 and str2 on the same v_nianling column for the
-            // lower and upper bound.
-            swher.Add("v_nianling", agefrom, OperType.str1, false);
+            // agefrom and ageto use OperType.GreaterThanAndEquals and LessThanAndEquals on the same v_nianling
+            // column for the lower and upper bound.
+            swher.Add("v_nianling", agefrom, OperType.GreaterThanAndEquals, false);
         }
         if (!string.IsNullOrEmpty(ageto))
         {
-            swher.Add("v_nianling", ageto, OperType.str2, false);
+            swher.Add("v_nianling", ageto, OperType.LessThanAndEquals, false);
         }
         if (!string.IsNullOrEmpty(ed))
         {
-            swher.Add("v_xueli", ed, OperType.str, false);
+            swher.Add("v_xueli", ed, OperType.Equals, false);
         }
         if (!string.IsNullOrEmpty(sa))
         {
-            swher.Add("v_yueshouru", sa, OperType.str, false);
+            swher.Add("v_yueshouru", sa, OperType.Equals, false);
         }
 
         int m_totalCount = 0;

@@ -8,7 +8,7 @@ using System.Web.UI.WebControls;
 using System.Data.SqlClient;
 
 /// <summary>
-/// Page with an empty load handler; all content comes from its markup.
+/// Leaves a message from the signed-in member to the member given by the id query value.
 /// </summary>
 public class mobile_liuyan : System.Web.UI.Page
 {
@@ -16,6 +16,6 @@ public class mobile_liuyan : System.Web.UI.Page
     protected HtmlForm form1;
     protected void Page_Load(object sender, EventArgs e)
     {
-
+        if (IsPostBack) new SOLLAZO_Message_BLL().Add(new SOLLAZO_Message_Model { m_id = Guid.NewGuid(), m_msg = Request["msg"], m_from = new Guid(SOLLAZO_VIP_BLL.GetLoginID()), m_to = new Guid(Request["id"]), m_cdate = DateTime.Now });
     }
 }

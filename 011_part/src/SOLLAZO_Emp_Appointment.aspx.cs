@@ -22,7 +22,7 @@ public partial class marriage_admin_SOLLAZO_Emp_Appointment_SOLLAZO_Emp_Appointm
         if (!IsPostBack)
         {
             SOLLAZO_YueJianZhuangTai_BLL bll = new SOLLAZO_YueJianZhuangTai_BLL();       	
-            StaticOper.FillSBDWList(bll.Options(), yjzt, true);
+            StaticOper.FillSBDWList(bll.Options(), yjzt, string.Empty);
         }
         SOLLAZO_Authority_List all = new SOLLAZO_Authority_List();
         if ((all.NotContains(SOLLAZO_Emp_Appointment_BLL.EmpAppShow) && all.NotContains(SOLLAZO_Emp_Appointment_BLL.EmpAppAllShow)))

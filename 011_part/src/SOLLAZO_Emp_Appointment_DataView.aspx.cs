@@ -78,7 +78,7 @@ public partial class marriage_admin_SOLLAZO_Emp_Appointment_SOLLAZO_Emp_Appointm
             // ea_cemp filter can only narrow it further.
             if (all.NotContains(SOLLAZO_Emp_Appointment_BLL.EmpAppAllShow))
             {
-                query.AddParam(bll.GetParam(SOLLAZO_Emp_Appointment_DAL.ea_cemp, all.UserModel().ea_eid), OperType.EQ);
+                query.AddParam(bll.GetParam(SOLLAZO_Emp_Appointment_DAL.ea_cemp, all.UserModel().ea_eid), OperType.Equals);
             }
             // ea_index is always the last sort key, giving a stable order among equal client-sort
             // values so paging does not repeat or skip rows.
@@ -132,45 +132,45 @@ public partial class marriage_admin_SOLLAZO_Emp_Appointment_SOLLAZO_Emp_Appointm
         // parameter is present and not blank after trimming. Several filters combine in the same
         // query.
         if (Request["ea_id"] != null && Request["ea_id"].ToString().Trim() != string.Empty)
-            query.AddParam(bll.GetParam(SOLLAZO_Emp_Appointment_DAL.ea_id, new Guid(Request["ea_id"].ToString().Trim())), OperType.EQ);
+            query.AddParam(bll.GetParam(SOLLAZO_Emp_Appointment_DAL.ea_id, new Guid(Request["ea_id"].ToString().Trim())), OperType.Equals);
         if (Request["ea_empid"] != null && Request["ea_empid"].ToString().Trim() != string.Empty)
-            query.AddParam(bll.GetParam(SOLLAZO_Emp_Appointment_DAL.ea_empid, new Guid(Request["ea_empid"].ToString().Trim())), OperType.EQ);
+            query.AddParam(bll.GetParam(SOLLAZO_Emp_Appointment_DAL.ea_empid, new Guid(Request["ea_empid"].ToString().Trim())), OperType.Equals);
         if (Request["ea_empNote"] != null && Request["ea_empNote"].ToString().Trim() != string.Empty)
-            query.AddParam(bll.GetParam(SOLLAZO_Emp_Appointment_DAL.ea_empNote, Request["ea_empNote"].ToString().Trim()), OperType.EQ);
+            query.AddParam(bll.GetParam(SOLLAZO_Emp_Appointment_DAL.ea_empNote, Request["ea_empNote"].ToString().Trim()), OperType.Equals);
         if (Request["ea_tdate"] != null && Request["ea_tdate"].ToString().Trim() != string.Empty)
-            query.AddParam(bll.GetParam(SOLLAZO_Emp_Appointment_DAL.ea_tdate, DateTime.Parse(Request["ea_tdate"].ToString().Trim())), OperType.EQ);
+            query.AddParam(bll.GetParam(SOLLAZO_Emp_Appointment_DAL.ea_tdate, DateTime.Parse(Request["ea_tdate"].ToString().Trim())), OperType.Equals);
         if (Request["ea_yjdate"] != null && Request["ea_yjdate"].ToString().Trim() != string.Empty)
-            query.AddParam(bll.GetParam(SOLLAZO_Emp_Appointment_DAL.ea_yjdate, DateTime.Parse(Request["ea_yjdate"].ToString().Trim())), OperType.EQ);
+            query.AddParam(bll.GetParam(SOLLAZO_Emp_Appointment_DAL.ea_yjdate, DateTime.Parse(Request["ea_yjdate"].ToString().Trim())), OperType.Equals);
         if (Request["ea_isyy"] != null && Request["ea_isyy"].ToString().Trim() != string.Empty)
-            query.AddParam(bll.GetParam(SOLLAZO_Emp_Appointment_DAL.ea_isyy, Convert.ToBoolean(Request["ea_isyy"].ToString().Trim())), OperType.EQ);
+            query.AddParam(bll.GetParam(SOLLAZO_Emp_Appointment_DAL.ea_isyy, Convert.ToBoolean(Request["ea_isyy"].ToString().Trim())), OperType.Equals);
         if (Request["ea_isfk"] != null && Request["ea_isfk"].ToString().Trim() != string.Empty)
-            query.AddParam(bll.GetParam(SOLLAZO_Emp_Appointment_DAL.ea_isfk, Convert.ToBoolean(Request["ea_isfk"].ToString().Trim())), OperType.EQ);
+            query.AddParam(bll.GetParam(SOLLAZO_Emp_Appointment_DAL.ea_isfk, Convert.ToBoolean(Request["ea_isfk"].ToString().Trim())), OperType.Equals);
         if (Request["ea_Avip"] != null && Request["ea_Avip"].ToString().Trim() != string.Empty)
-            query.AddParam(bll.GetParam(SOLLAZO_Emp_Appointment_DAL.ea_Avip, new Guid(Request["ea_Avip"].ToString().Trim())), OperType.EQ);
+            query.AddParam(bll.GetParam(SOLLAZO_Emp_Appointment_DAL.ea_Avip, new Guid(Request["ea_Avip"].ToString().Trim())), OperType.Equals);
         if (Request["ea_Anote"] != null && Request["ea_Anote"].ToString().Trim() != string.Empty)
-            query.AddParam(bll.GetParam(SOLLAZO_Emp_Appointment_DAL.ea_Anote, Request["ea_Anote"].ToString().Trim()), OperType.EQ);
+            query.AddParam(bll.GetParam(SOLLAZO_Emp_Appointment_DAL.ea_Anote, Request["ea_Anote"].ToString().Trim()), OperType.Equals);
         if (Request["ea_Aphone"] != null && Request["ea_Aphone"].ToString().Trim() != string.Empty)
-            query.AddParam(bll.GetParam(SOLLAZO_Emp_Appointment_DAL.ea_Aphone, Request["ea_Aphone"].ToString().Trim()), OperType.EQ);
+            query.AddParam(bll.GetParam(SOLLAZO_Emp_Appointment_DAL.ea_Aphone, Request["ea_Aphone"].ToString().Trim()), OperType.Equals);
         if (Request["ea_Bvip"] != null && Request["ea_Bvip"].ToString().Trim() != string.Empty)
-            query.AddParam(bll.GetParam(SOLLAZO_Emp_Appointment_DAL.ea_Bvip, new Guid(Request["ea_Bvip"].ToString().Trim())), OperType.EQ);
+            query.AddParam(bll.GetParam(SOLLAZO_Emp_Appointment_DAL.ea_Bvip, new Guid(Request["ea_Bvip"].ToString().Trim())), OperType.Equals);
         if (Request["ea_Bnote"] != null && Request["ea_Bnote"].ToString().Trim() != string.Empty)
-            query.AddParam(bll.GetParam(SOLLAZO_Emp_Appointment_DAL.ea_Bnote, Request["ea_Bnote"].ToString().Trim()), OperType.EQ);
+            query.AddParam(bll.GetParam(SOLLAZO_Emp_Appointment_DAL.ea_Bnote, Request["ea_Bnote"].ToString().Trim()), OperType.Equals);
         if (Request["ea_Bphone"] != null && Request["ea_Bphone"].ToString().Trim() != string.Empty)
-            query.AddParam(bll.GetParam(SOLLAZO_Emp_Appointment_DAL.ea_Bphone, Request["ea_Bphone"].ToString().Trim()), OperType.EQ);
+            query.AddParam(bll.GetParam(SOLLAZO_Emp_Appointment_DAL.ea_Bphone, Request["ea_Bphone"].ToString().Trim()), OperType.Equals);
         if (Request["ea_yjzt"] != null && Request["ea_yjzt"].ToString().Trim() != string.Empty)
-            query.AddParam(bll.GetParam(SOLLAZO_Emp_Appointment_DAL.ea_yjzt, new Guid(Request["ea_yjzt"].ToString().Trim())), OperType.EQ);
+            query.AddParam(bll.GetParam(SOLLAZO_Emp_Appointment_DAL.ea_yjzt, new Guid(Request["ea_yjzt"].ToString().Trim())), OperType.Equals);
         if (Request["ea_clemp"] != null && Request["ea_clemp"].ToString().Trim() != string.Empty)
-            query.AddParam(bll.GetParam(SOLLAZO_Emp_Appointment_DAL.ea_clemp, Request["ea_clemp"].ToString().Trim()), OperType.EQ);
+            query.AddParam(bll.GetParam(SOLLAZO_Emp_Appointment_DAL.ea_clemp, Request["ea_clemp"].ToString().Trim()), OperType.Equals);
         if (Request["ea_index"] != null && Request["ea_index"].ToString().Trim() != string.Empty)
-            query.AddParam(bll.GetParam(SOLLAZO_Emp_Appointment_DAL.ea_index, Convert.ToInt32(Request["ea_index"].ToString().Trim())), OperType.EQ);
+            query.AddParam(bll.GetParam(SOLLAZO_Emp_Appointment_DAL.ea_index, Convert.ToInt32(Request["ea_index"].ToString().Trim())), OperType.Equals);
         if (Request["ea_cemp"] != null && Request["ea_cemp"].ToString().Trim() != string.Empty)
-            query.AddParam(bll.GetParam(SOLLAZO_Emp_Appointment_DAL.ea_cemp, new Guid(Request["ea_cemp"].ToString().Trim())), OperType.EQ);
+            query.AddParam(bll.GetParam(SOLLAZO_Emp_Appointment_DAL.ea_cemp, new Guid(Request["ea_cemp"].ToString().Trim())), OperType.Equals);
         if (Request["ea_cdate"] != null && Request["ea_cdate"].ToString().Trim() != string.Empty)
-            query.AddParam(bll.GetParam(SOLLAZO_Emp_Appointment_DAL.ea_cdate, DateTime.Parse(Request["ea_cdate"].ToString().Trim())), OperType.EQ);
+            query.AddParam(bll.GetParam(SOLLAZO_Emp_Appointment_DAL.ea_cdate, DateTime.Parse(Request["ea_cdate"].ToString().Trim())), OperType.Equals);
         if (Request["ea_udat"] != null && Request["ea_udat"].ToString().Trim() != string.Empty)
-            query.AddParam(bll.GetParam(SOLLAZO_Emp_Appointment_DAL.ea_udat, DateTime.Parse(Request["ea_udat"].ToString().Trim())), OperType.EQ);
+            query.AddParam(bll.GetParam(SOLLAZO_Emp_Appointment_DAL.ea_udat, DateTime.Parse(Request["ea_udat"].ToString().Trim())), OperType.Equals);
         if (Request["ea_note"] != null && Request["ea_note"].ToString().Trim() != string.Empty)
-            query.AddParam(bll.GetParam(SOLLAZO_Emp_Appointment_DAL.ea_note, Request["ea_note"].ToString().Trim()), OperType.EQ);
+            query.AddParam(bll.GetParam(SOLLAZO_Emp_Appointment_DAL.ea_note, Request["ea_note"].ToString().Trim()), OperType.Equals);
         
 
     }

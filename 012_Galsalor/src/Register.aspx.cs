@@ -48,7 +48,7 @@ public partial class Register : System.Web.UI.Page
         string strmac = sf.GetMAC();
         string[] pp = strmac.Split('|');
 
-        ok = registerclient.CheckState(ref errMsg);
+        ok = registerclient.CheckState(out errMsg);
 
         if (ok)
         {
@@ -127,7 +127,7 @@ public partial class Register : System.Web.UI.Page
         bool resultUP = BLLEmployeeAccount.UpdateSysAdminUserAndPass(user, SysAdminPass);
 
         //向服务器申请授权
-        ok = registerclient.RegisterServer(IPName , MAC , CustName , DomainName , Contacts , QQ , TelePhone , Email , ref errMsg);
+        ok = registerclient.RegisterServer(IPName , MAC , CustName , DomainName , Contacts , QQ , TelePhone , Email , out errMsg);
 
         //修改管理员密码
         if (ok && !resultUP)

@@ -71,7 +71,7 @@ public partial class mobile_ajax_show_ajax : System.Web.UI.Page
 
         int recordCount = 0;
         SOLLAZO_VIP_BLL bll = new Marriage_BLL.SOLLAZO_VIP_BLL();
-        System.Data.DataTable da = bll.PageingQuery(index, pageSize, q, ref recordCount);
+        System.Data.DataTable da = bll.PageingQuery(index, pageSize, q, out recordCount);
 
 
         List<SOLLAZO_VIP_Model> list_user = new List<SOLLAZO_VIP_Model>();

@@ -69,19 +69,16 @@ public partial class marriage_admin_index_FunMenu : System.Web.UI.Page
             {
                 panelpeidui.Visible = true;
             }
-            // These are system-setting rights, yet they turn on paneltongji; the next check turns
-            // on panelxitongshezhi for the statistics right. Main.aspx pairs them the other way
-            // round.
             if (authority.Contains(SOLLAZO_Employee_Account_BLL.AccountManager) || authority.Contains(SOLLAZO_Config_BLL.canshushezhi)
                 || authority.Contains(SOLLAZO_Employee_BLL.EmployeeManager) || authority.Contains(SOLLAZO_Config_BLL.shujubeifen)
                 || authority.Contains(SOLLAZO_Config_BLL.duanxinfasongConfig)
                 )
             {
-                paneltongji.Visible = true;
+                panelxitongshezhi.Visible = true;
             }
             if (authority.Contains(SOLLAZO_Config_BLL.tongjichaxun))
             {
-                panelxitongshezhi.Visible = true;
+                paneltongji.Visible = true;
             }
         }
 

@@ -194,7 +194,7 @@ public partial class CRM_index_backup : System.Web.UI.Page
             //文件类型
             Response.ContentType = "application/octet-stream";
             //文件长度
-            Response.AppendHeader("Content-Length ", f.Length.ToString());
+            Response.AppendHeader("Content-Length", f.Length.ToString());
             //设置输出字符集
             Response.ContentEncoding = System.Text.Encoding.GetEncoding("utf-8");
             //设置输出头

@@ -81,7 +81,7 @@ public partial class marriage_admin_SOLLAZO_VIP_Appointment_SOLLAZO_VIP_Appointm
             {
                 query.AddParam(bll.GetParam(SOLLAZO_VIP_Appointment_DAL.va_cemp, authoritylist.UserModel().ea_eid), OperType.Equals);
             }
-            DataTable ds = bll.PageingQuery(pageIndex, pageSize, query, ref totalCount);
+            DataTable ds = bll.PageingQuery(pageIndex, pageSize, query, out totalCount);
             //序列化
             result.Accumulate("total", totalCount);
             JsonArray arrJson = new JsonArray();

@@ -189,7 +189,7 @@ public partial class marriage_admin_Paramter_SOLLAZO_AiHao : System.Web.UI.Page
         q.AddOrder(SOLLAZO_AiHao_DAL.ah_sort);
         q.AddOrder(SOLLAZO_AiHao_DAL.ah_index);
         // count returns the total number of matching rows, not the number on this page.
-        DataTable dt = bll.PageingQuery(pageindex, pagesize, q, ref count);
+        DataTable dt = bll.PageingQuery(pageindex, pagesize, q, out count);
         jo.Accumulate("total", count);
         JsonArray ordArray = new JsonArray();
         for (int i = 0; i < dt.Rows.Count; i++)

@@ -206,7 +206,7 @@ public partial class marriage_admin_Paramter_SOLLAZO_BeiCheQingKuang : System.We
 		#endregion
 		// The BLL takes the index before the size, the reverse of this method's parameters.
 		// totalnum receives the count of all rows, not just this page.
-		DataTable dtPageQueryItem=bll.PageingQuery( pageindex, pagesize, myQuery,ref totalnum);
+		DataTable dtPageQueryItem=bll.PageingQuery( pageindex, pagesize, myQuery,out totalnum);
 		json.Accumulate("total", totalnum);
 		JsonArray diarr = new JsonArray();
 		for (int i = 0; i < dtPageQueryItem.Rows.Count; i++)

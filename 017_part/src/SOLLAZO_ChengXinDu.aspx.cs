@@ -237,7 +237,7 @@ public partial class marriage_admin_Paramter_SOLLAZO_ChengXinDu : System.Web.UI.
         query.AddOrder(SOLLAZO_ChengXinDu_DAL.cxd_sort);
         query.AddOrder(SOLLAZO_ChengXinDu_DAL.cxd_index);
 
-        DataTable pagedata = bll.PageingQuery(pageindex, pagesize, query, ref recordCount);
+        DataTable pagedata = bll.PageingQuery(pageindex, pagesize, query, out recordCount);
 
         result.Accumulate("total", recordCount);
 

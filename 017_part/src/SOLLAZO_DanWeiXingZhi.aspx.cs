@@ -171,7 +171,7 @@ public partial class marriage_admin_Paramter_SOLLAZO_DanWeiXingZhi : System.Web.
         // ties.
         mq.AddOrder(SOLLAZO_DanWeiXingZhi_DAL.dwxz_sort);
         mq.AddOrder(SOLLAZO_DanWeiXingZhi_DAL.dwxz_index);
-        DataTable dt = bll.PageingQuery(pageindex, pagesize, mq, ref Total);
+        DataTable dt = bll.PageingQuery(pageindex, pagesize, mq, out Total);
         jobj.Accumulate("total", Total);
         JsonArray rows = new JsonArray();
         for (int i = 0; i < dt.Rows.Count; i++)

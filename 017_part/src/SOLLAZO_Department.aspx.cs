@@ -188,9 +188,9 @@ public partial class marriage_admin_Paramter_SOLLAZO_Department : System.Web.UI.
         q.AddOrder(SOLLAZO_Department_DAL.d_sort);
         q.AddOrder(SOLLAZO_Department_DAL.d_index);
         // Rows with d_show false are left out of both the page and the total.
-        q.AddParam(bll.GetParam(SOLLAZO_Department_DAL.d_show,true),OperType.Equal);
+        q.AddParam(bll.GetParam(SOLLAZO_Department_DAL.d_show,true),OperType.Equals);
         // count returns the total number of matching visible rows.
-        DataTable dt = bll.PageingQuery(pageindex, pagesize, q, ref count);
+        DataTable dt = bll.PageingQuery(pageindex, pagesize, q, out count);
         jo.Accumulate("total", count);
         JsonArray ordArray = new JsonArray();
         for (int i = 0; i < dt.Rows.Count; i++)

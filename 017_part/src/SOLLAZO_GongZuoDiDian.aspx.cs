@@ -236,7 +236,7 @@ public partial class marriage_admin_Paramter_SOLLAZO_GongZuoDiDian : System.Web.
         query.AddOrder(SOLLAZO_GongZuoDiDian_DAL.gzdd_sort);
         query.AddOrder(SOLLAZO_GongZuoDiDian_DAL.gzdd_index);
 
-        DataTable pagedata = bll.PageingQuery(pageindex, pagesize, query, ref recordCount);
+        DataTable pagedata = bll.PageingQuery(pageindex, pagesize, query, out recordCount);
 
         result.Accumulate("total", recordCount);
 

@@ -244,7 +244,7 @@ public partial class marriage_admin_Paramter_SOLLAZO_HueiYuanZhuangTai : System.
         query.AddOrder(SOLLAZO_HueiYuanZhuangTai_DAL.hyzt_sort);
         query.AddOrder(SOLLAZO_HueiYuanZhuangTai_DAL.hyzt_index);
 
-        DataTable pagedata = bll.PageingQuery(pageindex, pagesize, query, ref recordCount);
+        DataTable pagedata = bll.PageingQuery(pageindex, pagesize, query, out recordCount);
 
         result.Accumulate("total", recordCount);
 

@@ -182,7 +182,7 @@ public class marriage_admin_Paramter_SOLLAZO_HuenYinZhuangKuang : System.Web.UI.
         // Sort and index are always appended as tie-breakers to keep paging stable.
         query.AddOrder(SOLLAZO_HuenYinZhuangKuang_DAL.hyzk_sort);
         query.AddOrder(SOLLAZO_HuenYinZhuangKuang_DAL.hyzk_index);
-        DataTable table = this.bll.PageingQuery(pageindex, pagesize, query, ref total);
+        DataTable table = this.bll.PageingQuery(pageindex, pagesize, query, out total);
         json.Accumulate("total", total);
         JsonArray jsonArr = new JsonArray();
         for (int i = 0; i < table.Rows.Count; i++)

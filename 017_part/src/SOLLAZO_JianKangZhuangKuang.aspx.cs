@@ -187,7 +187,7 @@ public partial class marriage_admin_Paramter_SOLLAZO_JianKangZhuangKuang : Syste
         q.AddOrder(SOLLAZO_JianKangZhuangKuang_DAL.jkzk_sort);
         q.AddOrder(SOLLAZO_JianKangZhuangKuang_DAL.jkzk_index);
         // count comes back as the total number of matching rows.
-        DataTable dt = bll.PageingQuery(pageindex, pagesize, q, ref count);
+        DataTable dt = bll.PageingQuery(pageindex, pagesize, q, out count);
         jo.Accumulate("total", count);
         JsonArray ordArray = new JsonArray();
         for (int i = 0; i < dt.Rows.Count; i++)

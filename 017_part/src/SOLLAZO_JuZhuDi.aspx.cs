@@ -184,7 +184,7 @@ public partial class marriage_admin_Paramter_SOLLAZO_JuZhuDi : System.Web.UI.Pag
         q.AddOrder(SOLLAZO_JuZhuDi_DAL.jzd_sort);
         q.AddOrder(SOLLAZO_JuZhuDi_DAL.jzd_index);
         // count returns the total number of matching rows, not the page size.
-        DataTable dt = bll.PageingQuery(pageindex, pagesize, q, ref count);
+        DataTable dt = bll.PageingQuery(pageindex, pagesize, q, out count);
         jo.Accumulate("total", count);
         JsonArray ordArray = new JsonArray();
         for (int i = 0; i < dt.Rows.Count; i++)

@@ -179,7 +179,7 @@ public class marriage_admin_Paramter_SOLLAZO_MinZu : System.Web.UI.Page, System.
         // Fixed tie-breakers keep the page order stable.
         query.AddOrder(SOLLAZO_MinZu_DAL.mz_sort);
         query.AddOrder(SOLLAZO_MinZu_DAL.mz_index);
-        DataTable table = this.bll.PageingQuery(pageindex, pagesize, query, ref total);
+        DataTable table = this.bll.PageingQuery(pageindex, pagesize, query, out total);
         json.Accumulate("total", total);
         JsonArray jsonArr = new JsonArray();
         for (int i = 0; i < table.Rows.Count; i++)

@@ -183,7 +183,7 @@ public partial class marriage_admin_Paramter_SOLLAZO_ShiFouHeJiu : System.Web.UI
         // index, giving stable pages.
         mq.AddOrder(SOLLAZO_ShiFouHeJiu_DAL.sfhj_sort);
         mq.AddOrder(SOLLAZO_ShiFouHeJiu_DAL.sfhj_index);
-        DataTable dt = bll.PageingQuery(pageindex, pagesize, mq, ref Total);
+        DataTable dt = bll.PageingQuery(pageindex, pagesize, mq, out Total);
         jobj.Accumulate("total", Total);
         JsonArray rows = new JsonArray();
         for (int i = 0; i < dt.Rows.Count; i++)

@@ -169,7 +169,7 @@ public partial class marriage_admin_Paramter_SOLLAZO_ShiFouXiYan : System.Web.UI
         // The fixed sort and index orders break ties after any client order.
         mq.AddOrder(SOLLAZO_ShiFouXiYan_DAL.sfxy_sort);
         mq.AddOrder(SOLLAZO_ShiFouXiYan_DAL.sfxy_index);
-        DataTable dt = bll.PageingQuery(pageindex, pagesize, mq, ref Total);
+        DataTable dt = bll.PageingQuery(pageindex, pagesize, mq, out Total);
         jobj.Accumulate("total", Total);
         JsonArray rows = new JsonArray();
         for (int i = 0; i < dt.Rows.Count; i++)

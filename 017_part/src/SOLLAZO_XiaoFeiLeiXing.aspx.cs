@@ -235,7 +235,7 @@ public partial class marriage_admin_Paramter_SOLLAZO_XiaoFeiLeiXing : System.Web
         query.AddOrder(SOLLAZO_XiaoFeiLeiXing_DAL.xflx_sort);
         query.AddOrder(SOLLAZO_XiaoFeiLeiXing_DAL.xflx_index);
 
-        DataTable pagedata = bll.PageingQuery(pageindex, pagesize, query, ref recordCount);
+        DataTable pagedata = bll.PageingQuery(pageindex, pagesize, query, out recordCount);
 
         result.Accumulate("total", recordCount);
 

@@ -170,7 +170,7 @@ public partial class marriage_admin_Paramter_SOLLAZO_XingGe : System.Web.UI.Page
         // The fixed orders follow any client order so ties resolve the same way between pages.
         mq.AddOrder(SOLLAZO_XingGe_DAL.xg_sort);
         mq.AddOrder(SOLLAZO_XingGe_DAL.xg_index);
-        DataTable dt = bll.PageingQuery(pageindex, pagesize, mq, ref Total);
+        DataTable dt = bll.PageingQuery(pageindex, pagesize, mq, out Total);
         jobj.Accumulate("total", Total);
         JsonArray rows = new JsonArray();
         for (int i = 0; i < dt.Rows.Count; i++)

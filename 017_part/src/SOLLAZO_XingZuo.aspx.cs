@@ -185,7 +185,7 @@ public partial class marriage_admin_Paramter_SOLLAZO_XingZuo : System.Web.UI.Pag
         q.AddOrder(SOLLAZO_XingZuo_DAL.xz_sort);
         q.AddOrder(SOLLAZO_XingZuo_DAL.xz_index);
         // count returns the total number of matching rows.
-        DataTable dt = bll.PageingQuery(pageindex, pagesize, q, ref count);
+        DataTable dt = bll.PageingQuery(pageindex, pagesize, q, out count);
         jo.Accumulate("total", count);
         JsonArray ordArray = new JsonArray();
         for (int i = 0; i < dt.Rows.Count; i++)

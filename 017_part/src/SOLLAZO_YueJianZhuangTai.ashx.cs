@@ -187,7 +187,7 @@ public class marriage_admin_Paramter_SOLLAZO_YueJianZhuangTai : System.Web.UI.Pa
         // fixed order.
         query.AddOrder(SOLLAZO_YueJianZhuangTai_DAL.yjzt_sort);
         query.AddOrder(SOLLAZO_YueJianZhuangTai_DAL.yjzt_index);
-        DataTable table = this.bll.PageingQuery(pageindex, pagesize, query, ref total);
+        DataTable table = this.bll.PageingQuery(pageindex, pagesize, query, out total);
         json.Accumulate("total", total);
         JsonArray jsonArr = new JsonArray();
         for (int i = 0; i < table.Rows.Count; i++)

@@ -191,7 +191,7 @@ public class marriage_admin_Paramter_SOLLAZO_ZhuFangQingKuang : System.Web.UI.Pa
         // order across pages.
         query.AddOrder(SOLLAZO_ZhuFangQingKuang_DAL.zfqk_sort);
         query.AddOrder(SOLLAZO_ZhuFangQingKuang_DAL.zfqk_index);
-        DataTable table = this.bll.PageingQuery(pageindex, pagesize, query, ref total);
+        DataTable table = this.bll.PageingQuery(pageindex, pagesize, query, out total);
         json.Accumulate("total", total);
         JsonArray jsonArr = new JsonArray();
         for (int i = 0; i < table.Rows.Count; i++)

@@ -202,7 +202,7 @@ public partial class marriage_admin_Paramter_SOLLAZO_ZiNvQingKuang : System.Web.
 		#endregion
 		// Index comes before size here, the reverse of this method's parameters. totalnum is the
 		// full row count.
-		DataTable dtPageQueryItem=bll.PageingQuery( pageindex, pagesize, myQuery,ref totalnum);
+		DataTable dtPageQueryItem=bll.PageingQuery( pageindex, pagesize, myQuery,out totalnum);
 		json.Accumulate("total", totalnum);
 		JsonArray diarr = new JsonArray();
 		for (int i = 0; i < dtPageQueryItem.Rows.Count; i++)

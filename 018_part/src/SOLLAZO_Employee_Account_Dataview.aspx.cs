@@ -60,10 +60,10 @@ public partial class marriage_admin_SOLLAZO_Employee_Account_SOLLAZO_Employee_Ac
             mq.AddOrder(SOLLAZO_Employee_Account_DAL.ea_index);
 
             // 生成条件
-            mq.AddParam(bll.GetParam(SOLLAZO_Employee_Account_DAL.ea_isAdmin, false), OperType.Equal);
+            mq.AddParam(bll.GetParam(SOLLAZO_Employee_Account_DAL.ea_isAdmin, false), OperType.Equals);
             BuildQuery(mq);
 
-            DataTable Dt = bll.PageingQuery(pageNumber, pageCount, mq, ref p);
+            DataTable Dt = bll.PageingQuery(pageNumber, pageCount, mq, out p);
 
             jo.Accumulate("total", p);
 
@@ -113,43 +113,43 @@ public partial class marriage_admin_SOLLAZO_Employee_Account_SOLLAZO_Employee_Ac
         if (Request["eaid"] != null && Request["eaid"].ToString().Trim() != string.Empty)
         {
             query.AddParam(bll.GetParam(SOLLAZO_Employee_Account_DAL.eaid,
-                                           new Guid(Request["eaid"].ToString().Trim())), OperType.Equal);
+                                           new Guid(Request["eaid"].ToString().Trim())), OperType.Equals);
         }
 
         if (Request["ea_eid"] != null && Request["ea_eid"].ToString().Trim() != string.Empty)
         {
             query.AddParam(bll.GetParam(SOLLAZO_Employee_Account_DAL.ea_eid,
-                                           new Guid(Request["ea_eid"].ToString().Trim())), OperType.Equal);
+                                           new Guid(Request["ea_eid"].ToString().Trim())), OperType.Equals);
         }
 
         if (Request["ea_user"] != null && Request["ea_user"].ToString().Trim() != string.Empty)
         {
             query.AddParam(bll.GetParam(SOLLAZO_Employee_Account_DAL.ea_user,
-                                           Request["ea_user"].ToString().Trim()), OperType.Equal);
+                                           Request["ea_user"].ToString().Trim()), OperType.Equals);
         }
 
         if (Request["ea_pass"] != null && Request["ea_pass"].ToString().Trim() != string.Empty)
         {
             query.AddParam(bll.GetParam(SOLLAZO_Employee_Account_DAL.ea_pass,
-                                           Request["ea_pass"].ToString().Trim()), OperType.Equal);
+                                           Request["ea_pass"].ToString().Trim()), OperType.Equals);
         }
 
         if (Request["ea_cdate"] != null && Request["ea_cdate"].ToString().Trim() != string.Empty)
         {
             query.AddParam(bll.GetParam(SOLLAZO_Employee_Account_DAL.ea_cdate,
-                                           DateTime.Parse(Request["ea_cdate"].ToString().Trim())), OperType.Equal);
+                                           DateTime.Parse(Request["ea_cdate"].ToString().Trim())), OperType.Equals);
         }
 
         if (Request["ea_index"] != null && Request["ea_index"].ToString().Trim() != string.Empty)
         {
             query.AddParam(bll.GetParam(SOLLAZO_Employee_Account_DAL.ea_index,
-                                           Convert.ToInt32(Request["ea_index"].ToString().Trim())), OperType.Equal);
+                                           Convert.ToInt32(Request["ea_index"].ToString().Trim())), OperType.Equals);
         }
 
         if (Request["ea_note"] != null && Request["ea_note"].ToString().Trim() != string.Empty)
         {
             query.AddParam(bll.GetParam(SOLLAZO_Employee_Account_DAL.ea_note,
-                                           Request["ea_note"].ToString().Trim()), OperType.Equal);
+                                           Request["ea_note"].ToString().Trim()), OperType.Equals);
         }
     }
 

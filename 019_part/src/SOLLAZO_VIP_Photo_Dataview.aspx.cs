@@ -59,7 +59,7 @@ public partial class marriage_admin_SOLLAZO_VIP_Photo_SOLLAZO_VIP_Photo_Dataview
             // no sort is given.
             query.AddOrder(SOLLAZO_VIP_Photo_DAL.vp_index);
             BuildQuery(query);
-            DataTable dt = bll.PageingQuery(page, rows, query, ref dbcount);
+            DataTable dt = bll.PageingQuery(page, rows, query, out dbcount);
 
             // total is the full match count from PageingQuery, not the number of rows on this
             // page.

@@ -101,7 +101,7 @@ public partial class marriage_admin_SOLLAZO_VIP_Photo_SOLLAZO_VIP_Photo_Delete :
     /// <returns></returns>
     private bool DeleteItem(string key)
     {
-        Marriage_Model.SOLLAZO_VIP_Photo_Model model = new Marriage_Model.SOLLAZO_VIP_Photo_Model();
+        Marriage_Model.SOLLAZO_VIP_Photo_Model model = bll.GetModel(new Guid(key));
         // Success is decided by the database delete alone. A file that cannot be removed is
         // ignored, and the item still counts as deleted.
         if (bll.Delete(key) > 0)

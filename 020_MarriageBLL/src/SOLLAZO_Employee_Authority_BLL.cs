@@ -182,7 +182,7 @@ namespace Marriage_BLL {
         /// 删除帐户的所有权限
         /// </summary>
         public int DeleteAllAuth(Guid ey_eaid, SqlTransaction tran) {
-            return service.DeleteWhereData(string.Format("{0}=@{0}", SOLLAZO_Employee_Authority_DAL.ey_eaid), GetParam(SOLLAZO_Employee_Authority_DAL.ey_eaid, ey_eaid));
+            return service.DeleteWhereData(string.Format("{0}=@{0}", SOLLAZO_Employee_Authority_DAL.ey_eaid), tran, GetParam(SOLLAZO_Employee_Authority_DAL.ey_eaid, ey_eaid));
         }
 
         /// <summary>

@@ -12,10 +12,13 @@ namespace Marriage_Common
             WriterScript(page, string.Format("alert('{0}');", HttpUtility.JavaScriptStringEncode(message)));
         }
 
-        /// <summary>A script written into the answer at once, ahead of the page.</summary>
+        /// <summary>
+        /// A script written into the answer at once, ahead of the page; it runs when the page (and
+        /// the scripts it loads) has loaded.
+        /// </summary>
         public static void ResponseScript(Page page, string script)
         {
-            page.Response.Write(string.Format("<script type=\"text/javascript\">{0}</script>", script));
+            page.Response.Write(string.Format("<script type=\"text/javascript\">window.addEventListener('load', function () {{ {0} }});</script>", script));
         }
 
         /// <summary>A script run when the page has loaded.</summary>

@@ -3,14 +3,15 @@ using System.Collections.Generic;
 using System.Net;
 using System.Net.Http;
 using System.Text.RegularExpressions;
-using System.Web;
 using Marriage_Common;
 
 namespace Marriage.Tests.Site
 {
     /// <summary>
     /// A browser on the site that tests/run.sh started: keeps cookies, follows no redirects, and
-    /// posts forms back with their hidden fields (__VIEWSTATE, __EVENTVALIDATION).
+    /// posts forms back with their hidden fields (__VIEWSTATE, __EVENTVALIDATION). It decodes with
+    /// WebUtility: under Mono, System.Web's HttpUtility swaps in the web configuration system, and
+    /// the test assembly's connection strings are gone for the rest of the run.
     /// </summary>
     public class Browser
     {
@@ -65,18 +66,18 @@ namespace Marriage.Tests.Site
                 string type = (Attr(m.Value, "type") ?? "text").ToLowerInvariant();
                 if (name == null || type == "submit" || type == "image" || type == "button" || type == "file") continue;
                 if ((type == "checkbox" || type == "radio") && !Regex.IsMatch(m.Value, "checked", RegexOptions.IgnoreCase)) continue;
-                fields[name] = HttpUtility.HtmlDecode(Attr(m.Value, "value") ?? (type == "checkbox" ? "on" : ""));
+                fields[name] = WebUtility.HtmlDecode(Attr(m.Value, "value") ?? (type == "checkbox" ? "on" : ""));
             }
             foreach (Match m in Regex.Matches(html, "<select[^>]*name=\"([^\"]+)\"[^>]*>(.*?)</select>", RegexOptions.IgnoreCase | RegexOptions.Singleline))
             {
                 Match selected = Regex.Match(m.Groups[2].Value, "<option[^>]*selected[^>]*value=\"([^\"]*)\"|<option[^>]*value=\"([^\"]*)\"[^>]*selected", RegexOptions.IgnoreCase);
                 Match first = Regex.Match(m.Groups[2].Value, "<option[^>]*value=\"([^\"]*)\"", RegexOptions.IgnoreCase);
                 string value = selected.Success ? selected.Groups[1].Value + selected.Groups[2].Value : first.Success ? first.Groups[1].Value : "";
-                fields[m.Groups[1].Value] = HttpUtility.HtmlDecode(value);
+                fields[m.Groups[1].Value] = WebUtility.HtmlDecode(value);
             }
             foreach (Match m in Regex.Matches(html, "<textarea[^>]*name=\"([^\"]+)\"[^>]*>(.*?)</textarea>", RegexOptions.IgnoreCase | RegexOptions.Singleline))
             {
-                fields[m.Groups[1].Value] = HttpUtility.HtmlDecode(m.Groups[2].Value.TrimStart('\r', '\n'));
+                fields[m.Groups[1].Value] = WebUtility.HtmlDecode(m.Groups[2].Value.TrimStart('\r', '\n'));
             }
             return fields;
         }

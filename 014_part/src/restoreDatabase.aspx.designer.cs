@@ -1,0 +1,4 @@
+public partial class SB_admin_index_restoreDatabase
+{
+    protected global::System.Web.UI.WebControls.FileUpload InputFile;
+}

@@ -1,0 +1,1 @@
+<%@ Page Language="C#" Inherits="marriage_admin_SOLLAZO_Activity_SOLLAZO_Activity_Delete" %>

@@ -1,0 +1,1 @@
+<%@ Page Language="C#" Inherits="marriage_admin_SOLLAZO_VIP_Visit_SOLLAZO_VIP_Visit_Dataview" %>

@@ -1,0 +1,1 @@
+<%@ Page Language="C#" Inherits="marriage_admin_index_Exit" %>

@@ -1,0 +1,1 @@
+<%@ Page Language="C#" Inherits="VIP_login_validCode" %>

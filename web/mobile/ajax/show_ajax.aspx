@@ -1,0 +1,1 @@
+<%@ Page Language="C#" Inherits="mobile_ajax_show_ajax" %>
