@@ -3,7 +3,8 @@
 // p is the table's column prefix, so a header sorts by the column's own name (ah_value, ...).
 function dictPage(p) {
     var grid = $('#dg'), url = location.pathname, f = $('#f').attr('onsubmit', 'return false')
-        .append('名称 <input name="value" /> 排序 <input name="sort" size="5" value="0" /> ')[0];
+        .append('名称 <input name="value" /> 排序 <input name="sort" size="5" value="0" />');
+    var v = f.find('[name=value]')[0], s = f.find('[name=sort]')[0];
     function col(name, title, width) {
         return { field: p + name, title: title, width: width, sortable: true, formatter: function (v, r) { return r[name]; } };
     }
@@ -17,12 +18,12 @@ function dictPage(p) {
     grid.datagrid({
         url: url, pagination: true, rownumbers: true, idField: 'id',
         columns: [[{ field: 'ck', checkbox: true }, col('value', '名称', 200), col('sort', '排序', 60), col('cdate', '日期', 150)]],
-        onSelect: function (i, r) { f.value.value = r.value; f.sort.value = r.sort; },
+        onSelect: function (i, r) { v.value = r.value; s.value = r.sort; },
         toolbar: [
-            { text: '添加', handler: function () { post({ value: f.value.value, sort: f.sort.value }); } },
+            { text: '添加', handler: function () { post({ value: v.value, sort: s.value }); } },
             { text: '修改', handler: function () {
                 var r = grid.datagrid('getSelected');
-                if (r) post({ key: r.id, value: f.value.value, sort: f.sort.value }); else $.messager.alert('提示', '请先选择一行');
+                if (r) post({ key: r.id, value: v.value, sort: s.value }); else $.messager.alert('提示', '请先选择一行');
             } },
             { text: '删除', handler: function () {
                 var ids = $.map(grid.datagrid('getChecked'), function (r) { return r.id; });

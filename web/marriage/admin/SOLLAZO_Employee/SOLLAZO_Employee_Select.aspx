@@ -9,8 +9,10 @@
 <script src="/easyui/locale/easyui-lang-zh_CN.js"></script>
 </head>
 <body>
-<!-- The picker of the forms that need an employee: a double click (or 选择) hands the row's id and
-     name to the opener's selectEmployee(id, name) and closes the window. -->
+<!-- The picker of the forms that need an employee, SOLLAZO_Employee_Select.aspx?hf=<id of the
+     opener's field for the employee's id>&txt=<id of its field for the name>: a double click (or 选择)
+     fills both, hands the row's id and name to the opener's selectEmployee(id, name) where it has
+     one, and closes the window. -->
 <form onsubmit="$('#dg').datagrid('load', { e_name: $('#e_name').val() }); return false;">
 姓名 <input id="e_name" /> <input type="submit" value="查询" /> <input type="button" value="选择" onclick="pick()" />
 </form>
@@ -19,7 +21,9 @@
 function pick() {
     var r = $('#dg').datagrid('getSelected');
     if (!r) { $.messager.show({ title: '提示', msg: '请先选择一行' }); return; }
-    window.opener.selectEmployee(r.id, r.e_name);
+    var m = /[?&]hf=([^&]*)&txt=([^&]*)/.exec(location.search), d = window.opener.document;
+    if (m) { d.getElementById(m[1]).value = r.id; d.getElementById(m[2]).value = r.e_name; }
+    if (window.opener.selectEmployee) window.opener.selectEmployee(r.id, r.e_name);
     window.close();
 }
 $('#dg').datagrid({

@@ -19,6 +19,10 @@
 <table id="dg"></table>
 <script>
 function printVip(id) { window.open('SOLLAZO_VIP_Print.aspx?id=' + id, 'print', 'width=900,height=700,scrollbars=yes'); }
+function records(r) {
+    return '<a href="../SOLLAZO_VIP_Visit/SOLLAZO_VIP_Visit.aspx?id=' + r.id + '">回访</a> <a href="../SOLLAZO_VIP_Photo/SOLLAZO_VIP_Photo.aspx?id=' + r.id + '">照片</a> '
+        + '<a href="../SOLLAZO_VIP_Consume/SOLLAZO-VIP-Consume-Info.aspx?id=' + r.id + '">消费</a> ';
+}
 listPage({
     url: 'SOLLAZO_VIP_Dataview.aspx',
     insert: <%= add %> && 'SOLLAZO_VIP_Edit.aspx',
@@ -33,7 +37,7 @@ listPage({
         { field: 'v_hueiyuanzhuangtai', title: '会员状态', width: 80 },
         { field: 'v_ruhueiriqi', title: '入会日期', sortable: true, width: 90 },
         { field: 'v_cemp', title: '录入人', width: 80 },
-        { field: 'op', title: '操作', width: <%= height %>, formatter: function (v, r) { return '<a href="javascript:printVip(\'' + r.id + '\')">打印</a>'; } }
+        { field: 'op', title: '操作', width: <%= height %>, formatter: function (v, r) { return records(r) + '<a href="javascript:printVip(\'' + r.id + '\')">打印</a>'; } }
     ]
 });
 </script>
