@@ -92,7 +92,7 @@ public partial class marriage_admin_duanxin_SOLLAZO_InfoSand : System.Web.UI.Pag
                 string sendurl = "http://service.winic.org:8009/sys_port/gateway/index.asp?";
                 // The account, password, number and text are joined into a form-style body for
                 // each member; the time field is left empty.
-                string postDataStr = "id=" + user + "&pwd=" + pass + "&to=" + htele + "&content=" + content + "&time=";
+                string postDataStr = "id=" + user + "&pwd=" + pass + "&to=" + htele + "&content=" + System.Web.HttpUtility.UrlEncode(content) + "&time=";
                 string post = UrlOper.PostData(sendurl, postDataStr);
                 // A null or blank reply is neither counted nor treated as an error, and the loop
                 // moves on to the next number.

@@ -31,11 +31,6 @@ namespace Marriage.Tests.Site
         private readonly List<string[]> made = new List<string[]>();
         private Guid account, employee;
 
-        static DictionaryTests()
-        {
-            TestConfig.Use();
-        }
-
         private JObject Call(string page, params string[] form)
         {
             Dictionary<string, string> f = new Dictionary<string, string>();

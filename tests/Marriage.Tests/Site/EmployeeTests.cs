@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
-using System.Web;
+using System.Net;
 using Marriage_BLL;
 using Marriage_Common;
 using Marriage_Model;
@@ -19,11 +19,6 @@ namespace Marriage.Tests.Site
         const string Stat = "/marriage/admin/statistics/";
         readonly Browser staff = Browser.Staff();
         readonly string u = Guid.NewGuid().ToString("N").Substring(0, 10);
-
-        public EmployeeTests()
-        {
-            TestConfig.Use();
-        }
 
         [Fact]
         public void EmployeeIsAddedListedWithItsDepartmentPickedEditedAndDeleted()
@@ -199,7 +194,7 @@ namespace Marriage.Tests.Site
             Match table = Regex.Match(html, "<table[^>]*id=\"" + id + "\"[^>]*>(.*?)</table>", RegexOptions.Singleline);
             return Regex.Matches(table.Groups[1].Value, "<tr[^>]*>(.*?)</tr>", RegexOptions.Singleline).Cast<Match>()
                 .Select(tr => Regex.Matches(tr.Groups[1].Value, "<t[hd][^>]*>(.*?)</t[hd]>", RegexOptions.Singleline).Cast<Match>()
-                    .Select(td => HttpUtility.HtmlDecode(td.Groups[1].Value).Trim()).ToArray()).ToArray();
+                    .Select(td => WebUtility.HtmlDecode(td.Groups[1].Value).Trim()).ToArray()).ToArray();
         }
 
         /// <summary>Sets the model's unset text properties to "", as the pages do (the layers send null as a missing parameter).</summary>

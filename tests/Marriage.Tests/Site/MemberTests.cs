@@ -30,11 +30,6 @@ namespace Marriage.Tests.Site
         private static readonly byte[] Png = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAIAAAACCAIAAAD91JpzAAAAEElEQVR4nGP4z8AARAwQCgAf7gP9i18U1AAAAABJRU5ErkJggg==");
         private readonly List<string> members = new List<string>(), employees = new List<string>(), accounts = new List<string>();
 
-        public MemberTests()
-        {
-            TestConfig.Use();
-        }
-
         public void Dispose()
         {
             if (members.Count > 0) new SOLLAZO_VIP_BLL().Delete(members.ToArray());

@@ -23,11 +23,6 @@ namespace Marriage.Tests.Site
         private readonly List<string> members = new List<string>();
         private readonly Dictionary<string, string> phones = new Dictionary<string, string>();
 
-        static MobileTests()
-        {
-            TestConfig.Use();
-        }
-
         private static string Phone()
         {
             lock (Rnd) return "1" + Rnd.Next(100000, 999999) + Rnd.Next(1000, 9999);

@@ -25,11 +25,6 @@ namespace Marriage.Tests.Site
         private static readonly Guid UserKey = new Guid("8124ACB9-4E09-4DE1-ADEF-7733E7F13AAE");
         private static readonly Guid PassKey = new Guid("52107F6B-04AA-4992-9F67-F8085CB869A2");
 
-        static SmsTests()
-        {
-            TestConfig.Use();
-        }
-
         /// <summary>Adds a member named token + suffix and gives back its mobile number ("" for none).</summary>
         private string Member(string suffix, int age, DateTime birthday, bool phone = true)
         {
@@ -107,7 +102,7 @@ namespace Marriage.Tests.Site
             string filter = "&v_snianling=25&v_enianling=30";
             Assert.Equal(new[] { token + "a", token + "b", token + "d" }, Listed(filter));
 
-            string text = "您好 " + token + "，本周六联谊会, 欢迎参加!";
+            string text = "您好 " + token + "，本周六联谊会 & 舞会, 1+1 欢迎参加!";
             Assert.Equal("已发送2条 短信！", Send(filter, text));
             Assert.Equal(new[] { a, b }.OrderBy(p => p), Texted(text));
         }
