@@ -4,6 +4,7 @@
 set -uo pipefail
 cd "$(dirname "$0")/.."
 rm -rf .run/db .run/sms.log web/marriage/admin/index/databaseBak
+mkdir -p .run
 ./start.sh > .run/start.log 2>&1 || { cat .run/start.log; ./start.sh stop; echo "0 passed, 1 failed"; exit 1; }
 trap './start.sh stop' EXIT
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
