@@ -10,7 +10,7 @@
 <h4>会员管理</h4>
 <ul>
 <li id="hueiyuanchaxun" runat="server" visible="false"><a href="../SOLLAZO_VIP/SOLLAZO_VIP_Query.aspx">会员查询</a></li>
-<li id="hueiyuantianjia" runat="server" visible="false"><a href="../SOLLAZO_VIP/SOLLAZO_VIP.aspx">会员添加</a></li>
+<li id="hueiyuantianjia" runat="server" visible="false"><a href="../SOLLAZO_VIP/SOLLAZO_VIP_Edit.aspx">会员添加</a></li>
 <li id="hueiyuanguanli" runat="server" visible="false"><a href="../SOLLAZO_VIP/SOLLAZO_VIP.aspx">会员管理</a></li>
 <li id="xiaofeidengji" runat="server" visible="false"><a href="../SOLLAZO_VIP_Consume/SOLLAZO_VIP_Consume_Insert.aspx">消费登记</a></li>
 <li id="xiaofeijilu" runat="server" visible="false"><a href="../SOLLAZO_VIP_Consume/SOLLAZO_VIP_Consume.aspx">消费记录</a></li>
