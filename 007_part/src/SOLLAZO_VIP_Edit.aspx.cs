@@ -33,30 +33,29 @@ public partial class marriage_admin_SOLLAZO_VIP_SOLLAZO_VIP_Edit : System.Web.UI
         }
         if (!IsPostBack)
         {
+            if (authlist.UserModel().ea_isAdmin)
+            {
+                // Only administrators may reassign the member's recording employee. The link,
+                // the validator and the editable box are shown together so that the save path
+                // at the end of btnSubmit_Click has an hfEmpID value to read.
+                ddlv_cemp.ReadOnly = false;
+                ddlv_cemp.BackColor = System.Drawing.Color.White;
+                // ReadOnly stays false on the server so the posted employee name is still
+                // accepted on postback. The HTML readonly attribute keeps the box uneditable
+                // in the browser, so the name can only change through the selection link.
+                ddlv_cemp.Attributes["ReadOnly"] = "ReadOnly";
+                hfSelectEmp.Visible = true;
+                rfvcemp.Visible = true;
+            }
+            else
+            {
+                // For non-administrators the box is fully read-only. btnSubmit_Click also
+                // skips the v_cemp assignment for them, so the stored recording employee is
+                // left as loaded.
+                ddlv_cemp.ReadOnly = true;
+            }
             if (Request["id"] != null)
             {
-
-                if (authlist.UserModel().ea_isAdmin)
-                {
-                    // Only administrators may reassign the member's recording employee. The link,
-                    // the validator and the editable box are shown together so that the save path
-                    // at the end of btnSubmit_Click has an hfEmpID value to read.
-                    ddlv_cemp.ReadOnly = false;
-                    ddlv_cemp.BackColor = System.Drawing.Color.White;
-                    // ReadOnly stays false on the server so the posted employee name is still
-                    // accepted on postback. The HTML readonly attribute keeps the box uneditable
-                    // in the browser, so the name can only change through the selection link.
-                    ddlv_cemp.Attributes["ReadOnly"] = "ReadOnly";
-                    hfSelectEmp.Visible = true;
-                    rfvcemp.Visible = true;
-                }
-                else
-                {
-                    // For non-administrators the box is fully read-only. btnSubmit_Click also
-                    // skips the v_cemp assignment for them, so the stored recording employee is
-                    // left as loaded.
-                    ddlv_cemp.ReadOnly = true;
-                }
 
                 // The lists must be bound before the model values are assigned below. Setting Text
                 // or SelectedValue selects an existing item, so an unbound list would have nothing
@@ -269,24 +268,13 @@ public partial class marriage_admin_SOLLAZO_VIP_SOLLAZO_VIP_Edit : System.Web.UI
     }
     /// <summary>
     /// The empty form of a new member: the lists bound, the join date today, the recording
-    /// employee the current user's (an administrator may pick another, as on edit), and every
+    /// employee the current user's (an administrator may pick another, as on edit: Page_Load sets
+    /// that up for both), and every
     /// partner requirement off, so its boxes are disabled as on edit.
     /// </summary>
     private void InitAdd()
     {
         bindParams();
-        if (authlist.UserModel().ea_isAdmin)
-        {
-            ddlv_cemp.ReadOnly = false;
-            ddlv_cemp.BackColor = System.Drawing.Color.White;
-            ddlv_cemp.Attributes["ReadOnly"] = "ReadOnly";
-            hfSelectEmp.Visible = true;
-            rfvcemp.Visible = true;
-        }
-        else
-        {
-            ddlv_cemp.ReadOnly = true;
-        }
         Guid emp = authlist.UserModel().ea_eid;
         hfEmpID.Value = emp == Guid.Empty ? string.Empty : emp.ToString();
         SOLLAZO_Employee_Model empModel = emp == Guid.Empty ? null : new SOLLAZO_Employee_BLL().GetModel(emp);
