@@ -63,6 +63,7 @@ http {
   scgi_temp_path $run/nginx/scgi;
   server {
     listen 127.0.0.1:8080;
+    charset utf-8;
     root $root/web;
     index index.aspx;
     location ~* \.(js|css|png|gif|jpg|jpeg|ico|html)$ { }

@@ -76,6 +76,7 @@ public partial class marriage_admin_SOLLAZO_VIP_Visit_SOLLAZO_VIP_Visit_Insert :
     //清空对象
     private void Clear()
     {
+        ddlvc_vid.Text = string.Empty;
         hfvid.Value = string.Empty;
         txtvv_date.Text = string.Empty;
         txtvv_content.Text = string.Empty;

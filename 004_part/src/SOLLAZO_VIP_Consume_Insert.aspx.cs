@@ -67,6 +67,7 @@ public partial class marriage_admin_SOLLAZO_VIP_Consume_SOLLAZO_VIP_Consume_Inse
     {
             
             ddlvc_vid.Text = string.Empty;
+            hfvid.Value = string.Empty;
             txtvc_Amount.Text = string.Empty;
             ddlvc_xflxid.Text = string.Empty;
             ddlvc_jffsid.Text = string.Empty;

@@ -16,6 +16,7 @@ public class mobile_liuyan : System.Web.UI.Page
     protected HtmlForm form1;
     protected void Page_Load(object sender, EventArgs e)
     {
+        SOLLAZO_VIP_BLL.NotLoginBack();
         if (IsPostBack) new SOLLAZO_Message_BLL().Add(new SOLLAZO_Message_Model { m_id = Guid.NewGuid(), m_msg = Request["msg"], m_from = new Guid(SOLLAZO_VIP_BLL.GetLoginID()), m_to = new Guid(Request["id"]), m_cdate = DateTime.Now });
     }
 }

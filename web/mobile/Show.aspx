@@ -8,7 +8,7 @@
 <uc:Header ID="Header" runat="server" />
 <ul id="list">
 <asp:Repeater ID="rptlst" runat="server"><ItemTemplate>
-<li><a href="visit.aspx?id=<%# Eval("v_id") %>"><img src="<%# Eval("v_zhaopian") %>" width="60" alt="" /> <%# Eval("v_numberID") %></a> <%# Eval("v_xingbie") %> <%# Eval("v_nianling") %>岁 <%# Eval("v_shengao") %>cm <%# Eval("v_jiguan") %> <%# Eval("v_beizhu") %></li>
+<li><a href="visit.aspx?id=<%# Eval("v_id") %>"><img src="/marriage/control/ps/<%# Eval("v_zhaopian") %>/<%# Eval("v_id") %>.jpg" width="60" alt="" /> <%# Eval("v_numberID") %></a> <%# Eval("v_xingbie") %> <%# Eval("v_nianling") %>岁 <%# Eval("v_shengao") %>cm <%# Eval("v_jiguan") %> <%# Eval("v_beizhu") %></li>
 </ItemTemplate></asp:Repeater>
 </ul>
 <p><a href="javascript:more()">更多</a></p>

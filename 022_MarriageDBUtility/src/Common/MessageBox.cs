@@ -21,10 +21,10 @@ namespace Marriage_Common
             page.Response.Write(string.Format("<script type=\"text/javascript\">window.addEventListener('load', function () {{ {0} }});</script>", script));
         }
 
-        /// <summary>A script run when the page has loaded.</summary>
+        /// <summary>A script run when the page has loaded; it ends with its own ";", since the page joins its scripts into one.</summary>
         public static void WriterScript(Page page, string script)
         {
-            page.ClientScript.RegisterStartupScript(page.GetType(), "script" + script.GetHashCode(), script, true);
+            page.ClientScript.RegisterStartupScript(page.GetType(), "script" + script.GetHashCode(), script + ";", true);
         }
     }
 }

@@ -147,8 +147,9 @@ namespace Marriage.Tests.Site
             string page = Report("AppointmentStatisics.aspx", new Dictionary<string, string> { { "hfVipID", a.ToString() } });
             Assert.Equal(new[] { new[] { "会员编号", "会员姓名", "性别", "约见次数" }, new[] { "NA" + u, "A" + u, "男", "2" } }, Grid(page, "dataView"));
 
-            page = Report("EmpAppointmentStatisics.aspx", new Dictionary<string, string> { { "hfEmpID", emp.ToString() } });
+            page = Report("EmpAppointmentStatisics.aspx", new Dictionary<string, string> { { "hfEmpID", emp.ToString() }, { "empName", "员" + u } });
             Assert.Equal(new[] { new[] { "顾问", "约见次数" }, new[] { "员" + u, "4" } }, Grid(page, "dataView"));
+            Assert.Equal("员" + u, Browser.Fields(page)["empName"]);
 
             var ages = new Dictionary<string, string> { { "s_nianling", age.ToString() }, { "e_nianling", (age + 1).ToString() } };
             Assert.Equal(new[] { new[] { "会员编号", "会员姓名", "会员年龄", "会员约见次数" }, new[] { "NA" + u, "A" + u, age.ToString(), "2" }, new[] { "NB" + u, "B" + u, (age + 1).ToString(), "1" } },

@@ -79,8 +79,9 @@ namespace Marriage.Tests.Site
             {
                 { "hfvid", m.v_id.ToString() }, { "ddlvc_vid", m.v_numberID + "|" + m.v_xingming },
                 { "txtvv_date", "2024-05-06" }, { "txtvv_content", "谈得很好" }, { "txtvv_record", "满意" }
-            }, "btnClose");
-            Assert.Contains("window.close();window.opener.reload('last');", saved);
+            }, "btnSubmit");
+            Assert.Contains("window.opener.reload('last');", saved);
+            Assert.Equal(new[] { "", "" }, new[] { Browser.Fields(saved)["hfvid"], Browser.Fields(saved)["ddlvc_vid"] });
             Assert.Contains("SOLLAZO_VIP_Visit_Dataview.aspx?vv_vid=", b.Get(Visit + "SOLLAZO_VIP_Visit.aspx?id=" + m.v_id));
 
             JToken visit = Assert.Single(Rows(b, Visit + "SOLLAZO_VIP_Visit_Dataview.aspx?vv_vid=" + m.v_id));
@@ -98,7 +99,7 @@ namespace Marriage.Tests.Site
             Assert.Empty(Rows(b, Visit + "SOLLAZO_VIP_Visit_Dataview.aspx?vv_vid=" + m.v_id));
         }
 
-        private static string AddPayment(Browser b, SOLLAZO_VIP_Model m, string amount, string note)
+        private static string AddPayment(Browser b, SOLLAZO_VIP_Model m, string amount, string note, string button = "btnClose")
         {
             string insert = Consume + "SOLLAZO_VIP_Consume_Insert.aspx";
             Dictionary<string, string> f = Browser.Fields(b.Get(insert));
@@ -108,7 +109,7 @@ namespace Marriage.Tests.Site
                 { "ddlvc_xflxid", new SOLLAZO_XiaoFeiLeiXing_BLL().Options().Rows[0][0].ToString() },
                 { "ddlvc_jffsid", new SOLLAZO_ZhiFuFangShi_BLL().Options().Rows[0][0].ToString() },
                 { "txtvc_xfDate", "2024-05-06" }, { "txtvc_note", note }
-            }, "btnClose");
+            }, button);
         }
 
         [Fact]
@@ -149,7 +150,8 @@ namespace Marriage.Tests.Site
             try
             {
                 AddPayment(admin, m, "100", "管理员");
-                AddPayment(own, m, "200", "顾问");
+                string saved = AddPayment(own, m, "200", "顾问", "btnSubmit");
+                Assert.Equal(new[] { "", "" }, new[] { Browser.Fields(saved)["hfvid"], Browser.Fields(saved)["ddlvc_vid"] });
                 string dataview = Consume + "SOLLAZO_VIP_Consume_DataView.aspx?vc_vid=" + m.v_id;
                 Assert.Equal(2, Rows(admin, dataview).Count);
                 Assert.Equal("顾问", (string)Assert.Single(Rows(own, dataview))["vc_note"]);

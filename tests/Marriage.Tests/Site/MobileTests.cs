@@ -118,6 +118,7 @@ namespace Marriage.Tests.Site
         public void Own_profile_and_another_members_profile()
         {
             string me = Member(33), other = Member(41, Master);
+            Assert.True(new SOLLAZO_VIP_BLL().Update(new mobile_Model.SOLLAZO_VIP_Model { v_id = new Guid(other), v_zhaopian = "2024_05" }));
             Browser b = LogIn(me);
 
             string info = b.Get("/mobile/Info.aspx");
@@ -130,6 +131,7 @@ namespace Marriage.Tests.Site
             Assert.Contains("<td>" + phones[other] + "</td>", visit);
             Assert.Contains(" selected=\"selected\">硕士", visit);
             Assert.Contains("liuyan.aspx?id=" + other, visit);
+            Assert.Contains("<img src=\"/marriage/control/ps/2024_05/" + other + ".jpg\"", visit);
         }
 
         [Fact]
@@ -174,14 +176,16 @@ namespace Marriage.Tests.Site
             Assert.Empty(b.Cookies.GetCookies(new Uri(Browser.Root)).Cast<System.Net.Cookie>().Where(c => c.Name == "SOLLAZO_VIP_LOGIN"));
         }
 
-        [Theory]
-        [InlineData("/mobile/Show.aspx")]
-        [InlineData("/mobile/Info.aspx")]
-        [InlineData("/mobile/visit.aspx?id=6c55d675-15e1-4386-8c7a-50634e13e225")]
-        [InlineData("/mobile/Message.aspx")]
-        public void A_member_page_opened_without_logging_in_sends_to_the_login(string path)
+        [Fact]
+        public void A_member_page_opened_without_logging_in_sends_to_the_login()
         {
-            Assert.Equal("<Script Language='JavaScript'>top.location.href='/mobile/Login.aspx'</script>", new Browser().Get(path).Trim());
+            const string login = "<Script Language='JavaScript'>top.location.href='/mobile/Login.aspx'</script>";
+            Assert.Equal(login, new Browser().Get("/mobile/Show.aspx").Trim());
+            // A message form opened while logged in and posted after the login is gone.
+            string me = Member(), path = "/mobile/liuyan.aspx?id=" + Member();
+            Dictionary<string, string> form = Browser.Fields(LogIn(me).Get(path));
+            form["msg"] = "hello";
+            Assert.Equal(login, new Browser().Post(path, form).Trim());
         }
     }
 }

@@ -61,7 +61,7 @@ namespace Marriage.Tests.Site
             Browser b = new Browser();
             string html = b.PostBack("/marriage/login/Login.aspx",
                 new Dictionary<string, string> { { "txtUsername", "admin" }, { "txtPassword", "admin888" } }, "btnLogin", imageButton: true);
-            Assert.Contains("alert('本软件未授权');location.href='/marriage/login/regsiter/Register.aspx'", html);
+            Assert.Contains("alert('本软件未授权');location.href='/marriage/login/regsiter/Register.aspx';", html);
             Assert.Null(b.Cookies.GetCookies(new Uri(Browser.Root))["25175_Marriage_Admin"]);
             Assert.False(File.Exists(Path.Combine(Root(), "web", "info.key")));
         }
@@ -82,10 +82,12 @@ namespace Marriage.Tests.Site
             }
             Assert.Contains(form["TxtIPName"], up.SelectMany(n => n.GetIPProperties().UnicastAddresses).Select(u => u.Address.ToString()));
 
-            // The page also sets the administrator's name and password: give it the seeded ones.
+            // The page also sets the administrator's name and password: give it the seeded ones. The
+            // button posts back through its onclick, __doPostBack('btnAdd','Click').
             string html = b.PostBack(page, new Dictionary<string, string> {
                 { "TxtUser", "admin" }, { "TxtPassword", "admin888" }, { "TxtCustName", "Agency" }, { "TxtDomainName", "http://agency.example" },
-                { "TxtContacts", "Li" }, { "TxtQQ", "12345" }, { "TxtTelePhone", "010-1234" }, { "TxtEmail", "li@agency.example" } }, "btnAdd");
+                { "TxtContacts", "Li" }, { "TxtQQ", "12345" }, { "TxtTelePhone", "010-1234" }, { "TxtEmail", "li@agency.example" },
+                { "__EVENTTARGET", "btnAdd" }, { "__EVENTARGUMENT", "Click" } }, null);
             Assert.Contains("<span id=\"LabMsg\">服务器返回资料错误</span>", html);
             Assert.Contains("ChangeMsgClass('Danger')", html);
             Assert.NotNull(accounts.Login("admin", "admin888"));
@@ -140,6 +142,7 @@ namespace Marriage.Tests.Site
             Assert.Contains("当前用户：admin", b.Get(Index + "Main.aspx"));
             Assert.Contains("top.location.href='/marriage/login/Login.aspx'", b.Get(Index + "Exit.aspx"));
             string after = b.Get(Index + "Main.aspx");
+            Assert.Equal("utf-8", b.Last.Content.Headers.ContentType.CharSet);
             Assert.Contains("你还未登录或登录已超时", after);
             Assert.DoesNotContain("当前用户", after);
         }

@@ -6,7 +6,7 @@
 html, body { height: 100%; margin: 0; }
 #top { height: 56px; padding: 4px 8px; box-sizing: border-box; border-bottom: 1px solid #ccc; }
 #top span.group a { margin-right: 12px; }
-#menu { position: absolute; top: 56px; bottom: 0; left: 0; width: 180px; border: 0; border-right: 1px solid #ccc; }
+#menu { position: absolute; top: 56px; bottom: 0; left: 0; width: 180px; height: calc(100% - 56px); border: 0; border-right: 1px solid #ccc; }
 #main { position: absolute; top: 56px; bottom: 0; left: 181px; right: 0; width: calc(100% - 181px); height: calc(100% - 56px); border: 0; }
 </style>
 </head>

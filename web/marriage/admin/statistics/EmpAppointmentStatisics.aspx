@@ -5,7 +5,7 @@
 <body>
 <form id="form1" runat="server">
 <h3>员工约见统计</h3>
-顾问 <input id="empName" readonly="readonly" /><asp:HiddenField ID="hfEmpID" runat="server" />
+顾问 <input id="empName" name="empName" readonly="readonly" value="<%: Request.Form["empName"] %>" /><asp:HiddenField ID="hfEmpID" runat="server" />
 <input type="button" value="选择" onclick="window.open('../SOLLAZO_Employee/SOLLAZO_Employee_Select.aspx', 'pick', 'width=520,height=480')" />
 <input type="button" value="全部" onclick="selectEmployee('', '')" />
 <script>

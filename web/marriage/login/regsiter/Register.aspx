@@ -1,4 +1,4 @@
-<%@ Page Language="C#" Inherits="Galsalor.Register" %>
+<%@ Page Language="C#" Inherits="Galsalor.Register" EnableEventValidation="false" %>
 <!DOCTYPE html>
 <html>
 <head><meta charset="utf-8" /><title>软件授权申请</title>
