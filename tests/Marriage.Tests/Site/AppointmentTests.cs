@@ -192,5 +192,31 @@ namespace Marriage.Tests.Site
                 act.Delete(ids);
             }
         }
+
+        [Fact]
+        public void RemindersListTheComingActivitiesNearestFirst()
+        {
+            SOLLAZO_Activity_BLL act = new SOLLAZO_Activity_BLL();
+            string[] ids = new[] { 2, -1, 1 }.Select(days =>
+            {
+                SOLLAZO_Activity_Model t = new SOLLAZO_Activity_Model { a_id = Guid.NewGuid(), a_info = token + days, a_date = DateTime.Today.AddDays(days), a_cemp = new Guid(Browser.AdminEmployee), a_cdate = DateTime.Now };
+                Assert.True(act.Add(t));
+                return t.a_id.ToString();
+            }).ToArray();
+            try
+            {
+                string page = staff.Get("/marriage/admin/SystemNnote/SOLLAZO_SystemNote.aspx");
+                Assert.Contains("url: '../SOLLAZO_Activity/SOLLAZO_Activity_Dataview.aspx'", page);
+                Assert.Contains("sortName: 'a_date', sortOrder: 'asc'", page);
+                // What the page's datagrid asks for: from today on, by date.
+                string[] listed = Rows(staff, Act + "SOLLAZO_Activity_Dataview.aspx?sort=a_date&order=asc&sa_date=" + DateTime.Today.ToString("yyyy-M-d"))
+                    .Select(r => (string)r["a_info"]).Where(s => s.StartsWith(token)).ToArray();
+                Assert.Equal(new[] { token + "1", token + "2" }, listed);
+            }
+            finally
+            {
+                act.Delete(ids);
+            }
+        }
     }
 }
