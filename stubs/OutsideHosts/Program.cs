@@ -6,10 +6,10 @@
 //     (not licensed) and from the register call as a failure; nothing here can grant a licence.
 //   service.winic.org           /sys_port/gateway/index.asp: the SMS gateway called by the SMS page
 //     (016_part ...duanxin_SOLLAZO_InfoSand). Form fields id, pwd, to, content, time (query string and/or
-//     x-www-form-urlencoded body). Wrong id -> "-02", wrong pwd -> "-03", over --sms-balance -> "-01",
-//     missing to/content -> "-04", else each recipient is recorded and the answer starts with "000".
+//     x-www-form-urlencoded UTF-8 body). Wrong id -> "-02", wrong pwd -> "-03", missing to/content -> "-04",
+//     else each recipient is recorded and the answer starts with "000".
 //   anything else               502.
-// Command line: --port 8089 --sms-user USER --sms-pass PASS [--sms-log FILE] [--sms-balance N]
+// Command line: --port 8089 --sms-user USER --sms-pass PASS [--sms-log FILE]
 // Log file (UTF-8, emptied at start, one line per accepted recipient): to TAB content, where content has
 // '\' written as "\\", TAB as "\t", CR as "\r", LF as "\n".
 using System;
@@ -30,12 +30,10 @@ static class Program
 
     static int port = 8089;
     static string smsUser, smsPass, smsLog;
-    static long smsBalance = -1; // messages left; -1 = unlimited
     static readonly object smsLock = new object();
 
     static int Main(string[] args)
     {
-        Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
         for (int i = 0; i < args.Length; i++)
         {
             string next = i + 1 < args.Length ? args[i + 1] : null;
@@ -45,9 +43,8 @@ static class Program
                 case "--sms-user": smsUser = next; i++; break;
                 case "--sms-pass": smsPass = next; i++; break;
                 case "--sms-log": smsLog = next; i++; break;
-                case "--sms-balance": smsBalance = long.Parse(next, CultureInfo.InvariantCulture); i++; break;
                 default:
-                    Console.Error.WriteLine("usage: OutsideHosts --port 8089 --sms-user USER --sms-pass PASS [--sms-log FILE] [--sms-balance N]");
+                    Console.Error.WriteLine("usage: OutsideHosts --port 8089 --sms-user USER --sms-pass PASS [--sms-log FILE]");
                     return 2;
             }
         }
@@ -97,7 +94,7 @@ static class Program
                 byte[] body = ReadBody(reader, headers);
 
                 string host, pathAndQuery;
-                if (target.StartsWith("http://", StringComparison.OrdinalIgnoreCase) || target.StartsWith("https://", StringComparison.OrdinalIgnoreCase))
+                if (target.StartsWith("http://", StringComparison.OrdinalIgnoreCase))
                 {
                     int slash = target.IndexOf('/', target.IndexOf("//") + 2);
                     host = new Uri(slash < 0 ? target : target.Substring(0, slash)).Host;
@@ -117,12 +114,10 @@ static class Program
                 string query = q < 0 ? "" : pathAndQuery.Substring(q + 1);
                 Console.WriteLine("{0} {1} {2}", method, host, pathAndQuery);
 
-                if (method == "CONNECT")
-                    Answer(stream, 502, "no tunnels here");
-                else if (host.Equals(LicenceHost, StringComparison.OrdinalIgnoreCase))
+                if (host.Equals(LicenceHost, StringComparison.OrdinalIgnoreCase))
                     Licence(stream, path);
                 else if (host.Equals(SmsHost, StringComparison.OrdinalIgnoreCase))
-                    Sms(stream, path, query, body, headers);
+                    Sms(stream, path, query, body);
                 else
                     Answer(stream, 502, "outside host not served by the stand-in: " + host);
             }
@@ -142,20 +137,6 @@ static class Program
     static byte[] ReadBody(ByteReader reader, Dictionary<string, string> headers)
     {
         string v;
-        if (HeaderIs(headers, "Transfer-Encoding", "chunked"))
-        {
-            var body = new MemoryStream();
-            while (true)
-            {
-                string size = reader.ReadLine() ?? "0";
-                int semi = size.IndexOf(';');
-                int n = int.Parse(semi < 0 ? size : size.Substring(0, semi), NumberStyles.HexNumber);
-                if (n == 0) { while (!string.IsNullOrEmpty(reader.ReadLine())) { } break; }
-                body.Write(reader.ReadBytes(n));
-                reader.ReadLine();
-            }
-            return body.ToArray();
-        }
         if (headers.TryGetValue("Content-Length", out v))
             return reader.ReadBytes(int.Parse(v, CultureInfo.InvariantCulture));
         return new byte[0];
@@ -192,16 +173,13 @@ static class Program
 
     // ---- the SMS gateway ----
 
-    static void Sms(Stream stream, string path, string query, byte[] body, Dictionary<string, string> headers)
+    static void Sms(Stream stream, string path, string query, byte[] body)
     {
         if (!path.Equals(SmsPath, StringComparison.OrdinalIgnoreCase)) { Answer(stream, 404, "not found"); return; }
 
-        string contentType;
-        headers.TryGetValue("Content-Type", out contentType);
-        Encoding declared = DeclaredCharset(contentType);
         var form = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-        ParseForm(Encoding.Latin1.GetBytes(query), declared, form);
-        ParseForm(body, declared, form);
+        ParseForm(Encoding.Latin1.GetBytes(query), form);
+        ParseForm(body, form);
 
         string id = Field(form, "id"), pwd = Field(form, "pwd"), to = Field(form, "to"), content = Field(form, "content");
         if (smsUser == null || id != smsUser) { Answer(stream, 200, "-02"); return; }
@@ -215,8 +193,6 @@ static class Program
         string reply;
         lock (smsLock)
         {
-            if (smsBalance >= 0 && smsBalance < recipients.Count) { Answer(stream, 200, "-01"); return; }
-            if (smsBalance >= 0) smsBalance -= recipients.Count;
             var lines = new StringBuilder();
             foreach (string r in recipients)
             {
@@ -226,7 +202,6 @@ static class Program
             if (smsLog != null)
                 File.AppendAllText(smsLog, lines.ToString(), new UTF8Encoding(false));
             reply = "000/Send:" + recipients.Count + "/Consumption:" + (recipients.Count * 0.1m).ToString(CultureInfo.InvariantCulture);
-            if (smsBalance >= 0) reply += "/Tmoney:" + (smsBalance * 0.1m).ToString(CultureInfo.InvariantCulture);
         }
         Answer(stream, 200, reply);
     }
@@ -242,23 +217,9 @@ static class Program
         return s.Replace("\\", "\\\\").Replace("\t", "\\t").Replace("\r", "\\r").Replace("\n", "\\n");
     }
 
-    static Encoding DeclaredCharset(string contentType)
-    {
-        if (contentType == null) return null;
-        foreach (string p in contentType.Split(';'))
-        {
-            string t = p.Trim();
-            if (t.StartsWith("charset=", StringComparison.OrdinalIgnoreCase))
-            {
-                try { return Encoding.GetEncoding(t.Substring(8).Trim('"', ' ')); } catch (ArgumentException) { }
-            }
-        }
-        return null;
-    }
-
     // application/x-www-form-urlencoded on raw bytes: '+' is a space, %XX a byte; each value's bytes are then
-    // read in the declared charset, else as UTF-8 when they are valid UTF-8, else as GB2312/GBK (code page 936).
-    static void ParseForm(byte[] data, Encoding declared, Dictionary<string, string> form)
+    // read as UTF-8.
+    static void ParseForm(byte[] data, Dictionary<string, string> form)
     {
         int start = 0;
         while (start < data.Length)
@@ -266,8 +227,8 @@ static class Program
             int end = Array.IndexOf(data, (byte)'&', start);
             if (end < 0) end = data.Length;
             int eq = Array.IndexOf(data, (byte)'=', start, end - start);
-            string name = Decode(Unescape(data, start, (eq < 0 ? end : eq) - start), declared);
-            string value = eq < 0 ? "" : Decode(Unescape(data, eq + 1, end - eq - 1), declared);
+            string name = Encoding.UTF8.GetString(Unescape(data, start, (eq < 0 ? end : eq) - start));
+            string value = eq < 0 ? "" : Encoding.UTF8.GetString(Unescape(data, eq + 1, end - eq - 1));
             if (name != "") form[name] = value;
             start = end + 1;
         }
@@ -293,13 +254,6 @@ static class Program
     static bool IsHex(byte b)
     {
         return (b >= '0' && b <= '9') || (b >= 'a' && b <= 'f') || (b >= 'A' && b <= 'F');
-    }
-
-    static string Decode(byte[] bytes, Encoding declared)
-    {
-        if (declared != null) return declared.GetString(bytes);
-        try { return new UTF8Encoding(false, true).GetString(bytes); }
-        catch (DecoderFallbackException) { return Encoding.GetEncoding(936).GetString(bytes); }
     }
 
     // Reads CRLF lines and counted bytes from the socket through one buffer.

@@ -179,7 +179,6 @@ partial class Session
                     }
                     Run(conn, sql.ToString(), null); Done(0, 0, 0); return;
                 }
-            case "CREATE" when w1 == "VIEW": case "DROP" when w1 is "TABLE" or "VIEW" or "INDEX":
             case "INSERT": case "UPDATE": case "DELETE": case "SELECT": case "WITH": case "(": break;
             default: throw new SqlError(102, 15, $"Incorrect syntax near '{st[0].S}' (not supported by the SQL Server stand-in).");
         }
@@ -418,41 +417,26 @@ partial class Session
     static DateTime? D(object v) => v is string s && DateTime.TryParse(s, Inv, DateTimeStyles.None, out var d) ? d : null;
     static object N(object v) => v is DBNull ? null : v;
 
+    // The date parts the site sends: year and day.
     static string Part(string p) => p.ToLowerInvariant() switch
     {
-        "yy" or "yyyy" or "year" => "year", "qq" or "q" or "quarter" => "quarter", "mm" or "m" or "month" => "month",
-        "dd" or "d" or "day" or "dy" or "y" or "dayofyear" => "day", "wk" or "ww" or "week" => "week",
-        "hh" or "hour" => "hour", "mi" or "n" or "minute" => "minute", "ss" or "s" or "second" => "second", "ms" or "millisecond" => "millisecond",
+        "yy" or "yyyy" or "year" => "year", "dd" or "d" or "day" => "day",
         _ => throw new ArgumentException("unsupported date part " + p)
     };
 
-    static long Units(DateTime d, string part) => part switch   // boundaries crossed since year 0, as SQL Server's DATEDIFF counts them
-    {
-        "year" => d.Year, "quarter" => d.Year * 4 + (d.Month - 1) / 3, "month" => d.Year * 12 + d.Month,
-        "week" => (d.Date.Ticks / TimeSpan.TicksPerDay + 1) / 7, "hour" => d.Ticks / TimeSpan.TicksPerHour,
-        "minute" => d.Ticks / TimeSpan.TicksPerMinute, "second" => d.Ticks / TimeSpan.TicksPerSecond, "millisecond" => d.Ticks / TimeSpan.TicksPerMillisecond,
-        _ => d.Ticks / TimeSpan.TicksPerDay
-    };
+    // Boundaries crossed since year 0, as SQL Server's DATEDIFF counts them.
+    static long Units(DateTime d, string part) => part == "year" ? d.Year : d.Ticks / TimeSpan.TicksPerDay;
 
     static object DateAdd(string part, object n, object v)
     {
         if (D(N(v)) is not DateTime x || N(n) == null) return null;
         int k = (int)Math.Truncate(Convert.ToDouble(n, Inv));
-        return (Part(part) switch
-        {
-            "year" => x.AddYears(k), "quarter" => x.AddMonths(3 * k), "month" => x.AddMonths(k), "week" => x.AddDays(7 * k),
-            "hour" => x.AddHours(k), "minute" => x.AddMinutes(k), "second" => x.AddSeconds(k), "millisecond" => x.AddMilliseconds(k), _ => x.AddDays(k)
-        }).ToString(DateFmt, Inv);
+        return (Part(part) == "year" ? x.AddYears(k) : x.AddDays(k)).ToString(DateFmt, Inv);
     }
 
     static void Functions(SqliteConnection c)
     {
         c.CreateFunction("datediff", (string p, object a, object b) => D(N(a)) is DateTime x && D(N(b)) is DateTime y ? (object)(Units(y, Part(p)) - Units(x, Part(p))) : null);
         c.CreateFunction("dateadd", (string p, object n, object v) => DateAdd(p, n, v));
-        c.CreateFunction("year", (object v) => D(N(v)) is DateTime x ? x.Year : (object)null);
-        c.CreateFunction("month", (object v) => D(N(v)) is DateTime x ? x.Month : (object)null);
-        c.CreateFunction("day", (object v) => D(N(v)) is DateTime x ? x.Day : (object)null);
-        c.CreateFunction("len", (object v) => N(v) == null ? null : (object)(long)Convert.ToString(v, Inv).TrimEnd(' ').Length);
-        c.CreateFunction("newid", () => Guid.NewGuid().ToString("D").ToUpperInvariant());
     }
 }

@@ -4,8 +4,8 @@
 // This file: command line, the TDS 7.4 protocol (PRELOGIN without encryption, LOGIN7 with any user,
 // SQL batch, RPC sp_executesql, transaction manager requests, attention, reset-connection) and the
 // token writer. Engine.cs runs the statements; TSql.cs translates T-SQL to SQLite.
-//   dotnet run --project stubs/SqlServer -c Release -- [--port 1433] [--data DIR] [--init FILE...] [--init-db NAME]
-// --init: T-SQL scripts that create the database --init-db (default SOLLAZO_MarriageManager) when DIR/<name>.db is missing.
+//   dotnet run --project stubs/SqlServer -c Release -- [--port 1433] [--data DIR] [--init FILE...]
+// --init: T-SQL scripts that create the database SOLLAZO_MarriageManager when DIR/SOLLAZO_MarriageManager.db is missing.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -27,15 +27,14 @@ static class Program
 {
     static int Main(string[] args)
     {
-        int port = 1433; string data = "data", initDb = "SOLLAZO_MarriageManager"; var init = new List<string>();
+        int port = 1433; string data = "data"; const string initDb = "SOLLAZO_MarriageManager"; var init = new List<string>();
         for (int i = 0; i < args.Length; i++)
             switch (args[i])
             {
                 case "--port": port = int.Parse(args[++i]); break;
                 case "--data": data = args[++i]; break;
-                case "--init-db": initDb = args[++i]; break;
                 case "--init": while (i + 1 < args.Length && !args[i + 1].StartsWith("--")) init.Add(args[++i]); break;
-                default: Console.Error.WriteLine("usage: SqlServer [--port 1433] [--data DIR] [--init FILE...] [--init-db NAME]"); return 2;
+                default: Console.Error.WriteLine("usage: SqlServer [--port 1433] [--data DIR] [--init FILE...]"); return 2;
             }
         Directory.CreateDirectory(data);
         Session.DataDir = Path.GetFullPath(data);

@@ -138,18 +138,15 @@ static class TSql
             }
             if (k.K == K.Str && NormDate(k.S) is string d) { t[i] = new Tok(K.Str, d); continue; }
             if (k.Is("INSERT") && i + 1 < t.Count && !t[i + 1].Is("INTO")) t.Insert(i + 1, new Tok(K.Id, "INTO")); // INSERT [INTO] t
-            if (k.K == K.Id && k.Is("CURRENT_TIMESTAMP")) { t.RemoveAt(i); t.InsertRange(i, Lex(Now)); continue; }
             bool call = k.K == K.Id && i + 1 < t.Count && t[i + 1].Is("(") && (i == 0 || !t[i - 1].Is("."));
             if (call)
             {
                 string f = k.S.ToLowerInvariant();
                 switch (f)
                 {
-                    case "getdate": case "sysdatetime": case "getutcdate":
+                    case "getdate":
                         int e = Match(t, i + 1); t.RemoveRange(i, e - i + 1);
-                        t.InsertRange(i, Lex(f == "getutcdate" ? Now.Replace(",'localtime'", "") : Now)); break;
-                    case "isnull": t[i] = new Tok(K.Id, "ifnull"); break;
-                    case "substring": t[i] = new Tok(K.Id, "substr"); break;
+                        t.InsertRange(i, Lex(Now)); break;
                     case "datediff": case "dateadd":
                         if (i + 2 < t.Count && t[i + 2].IsName) t[i + 2] = new Tok(K.Str, t[i + 2].S.ToLowerInvariant()); break;
                 }
@@ -163,20 +160,15 @@ static class TSql
                 {
                     int e = j + 1; List<Tok> lim;
                     if (t[e].Is("(")) { int m = Match(t, e); lim = t.GetRange(e, m - e + 1); e = m + 1; } else { lim = new() { t[e] }; e++; }
-                    bool pct = e < t.Count && t[e].Is("PERCENT"); if (pct) e++;
-                    if (e < t.Count && t[e].Is("WITH") && e + 1 < t.Count && t[e + 1].Is("TIES")) e += 2;
                     t.RemoveRange(j, e - j);
-                    if (!pct)
+                    int dep = 0, p = j;
+                    for (; p < t.Count; p++)
                     {
-                        int dep = 0, p = j;
-                        for (; p < t.Count; p++)
-                        {
-                            if (t[p].Is("(")) dep++;
-                            else if (t[p].Is(")")) { if (dep == 0) break; dep--; }
-                            else if (dep == 0 && (t[p].Is(";") || t[p].Is("UNION") || t[p].Is("EXCEPT") || t[p].Is("INTERSECT"))) break;
-                        }
-                        t.Insert(p, new Tok(K.Id, "LIMIT")); t.InsertRange(p + 1, lim);
+                        if (t[p].Is("(")) dep++;
+                        else if (t[p].Is(")")) { if (dep == 0) break; dep--; }
+                        else if (dep == 0 && (t[p].Is(";") || t[p].Is("UNION") || t[p].Is("EXCEPT") || t[p].Is("INTERSECT"))) break;
                     }
+                    t.Insert(p, new Tok(K.Id, "LIMIT")); t.InsertRange(p + 1, lim);
                 }
             }
         }

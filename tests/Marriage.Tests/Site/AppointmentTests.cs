@@ -32,19 +32,6 @@ namespace Marriage.Tests.Site
             return m.v_id;
         }
 
-        /// <summary>A new employee with an account holding the given rights; gives back a browser logged in as it.</summary>
-        private Browser Staff(out Guid employee, params string[] rights)
-        {
-            SOLLAZO_Employee_Model e = new SOLLAZO_Employee_Model { e_id = Guid.NewGuid(), e_name = token, e_show = true };
-            Assert.True(new SOLLAZO_Employee_BLL().Add(e));
-            employees.Add(e.e_id.ToString());
-            SOLLAZO_Employee_Account_Model a = new SOLLAZO_Employee_Account_Model { eaid = Guid.NewGuid(), ea_eid = e.e_id, ea_user = token, ea_pass = "x", ea_cdate = DateTime.Now };
-            Assert.True(new SOLLAZO_Employee_Account_BLL().Add(a, rights.ToList()));
-            accounts.Add(a.eaid.ToString());
-            employee = e.e_id;
-            return Browser.Staff(a.eaid.ToString(), e.e_id.ToString());
-        }
-
         public void Dispose()
         {
             if (members.Count > 0) new SOLLAZO_VIP_BLL().Delete(members.ToArray());
@@ -139,7 +126,7 @@ namespace Marriage.Tests.Site
         public void WithoutTheAllRightEachListShowsOnlyTheUsersOwnRecords()
         {
             Guid own;
-            Browser clerk = Staff(out own, SOLLAZO_VIP_Appointment_BLL.VIPAppShow, SOLLAZO_Emp_Appointment_BLL.EmpAppShow, SOLLAZO_Activity_BLL.ActivityShow);
+            Browser clerk = Browser.NewStaff(token, employees, accounts, out own, SOLLAZO_VIP_Appointment_BLL.VIPAppShow, SOLLAZO_Emp_Appointment_BLL.EmpAppShow, SOLLAZO_Activity_BLL.ActivityShow);
             Guid admin = new Guid(Browser.AdminEmployee), a = Member("甲"), b = Member("乙");
             SOLLAZO_VIP_Appointment_BLL vip = new SOLLAZO_VIP_Appointment_BLL();
             SOLLAZO_Emp_Appointment_BLL emp = new SOLLAZO_Emp_Appointment_BLL();

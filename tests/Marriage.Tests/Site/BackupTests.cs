@@ -27,9 +27,7 @@ namespace Marriage.Tests.Site
 
         private static string Folder()
         {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "start.sh"))) dir = Path.GetDirectoryName(dir.TrimEnd('/'));
-            return Path.Combine(dir, "web", "marriage", "admin", "index", "databaseBak");
+            return Path.Combine(Browser.RepoRoot(), "web", "marriage", "admin", "index", "databaseBak");
         }
 
         public void Dispose()

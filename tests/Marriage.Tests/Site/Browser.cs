@@ -1,9 +1,14 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Text.RegularExpressions;
+using Marriage_BLL;
 using Marriage_Common;
+using Marriage_Model;
+using Xunit;
 
 namespace Marriage.Tests.Site
 {
@@ -19,6 +24,9 @@ namespace Marriage.Tests.Site
         /// <summary>The seeded system administrator's account and employee.</summary>
         public const string AdminAccount = "6c55d675-15e1-4386-8c7a-50634e13e225";
         public const string AdminEmployee = "48d7c826-eb7f-4623-84f9-daf5ad730007";
+
+        /// <summary>A 2x2 PNG picture for the upload forms.</summary>
+        public static readonly byte[] Png = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAIAAAACCAIAAAD91JpzAAAAEElEQVR4nGP4z8AARAwQCgAf7gP9i18U1AAAAABJRU5ErkJggg==");
 
         public readonly CookieContainer Cookies = new CookieContainer();
         private readonly HttpClient client;
@@ -36,6 +44,30 @@ namespace Marriage.Tests.Site
             b.Cookies.Add(new Uri(Root), new Cookie("25175_Marriage_Admin", EncryptString.Encrypt(account)));
             b.Cookies.Add(new Uri(Root), new Cookie("25175_Marriage_Admin_Emp", EncryptString.Encrypt(employee)));
             return b;
+        }
+
+        /// <summary>
+        /// A browser logged in as a new employee, named name, whose account (user name name) holds only
+        /// the given rights; their ids go into employees and accounts, for the test to delete.
+        /// </summary>
+        public static Browser NewStaff(string name, List<string> employees, List<string> accounts, out Guid employee, params string[] rights)
+        {
+            SOLLAZO_Employee_Model e = new SOLLAZO_Employee_Model { e_id = Guid.NewGuid(), e_name = name, e_show = true };
+            Assert.True(new SOLLAZO_Employee_BLL().Add(e));
+            employees.Add(e.e_id.ToString());
+            SOLLAZO_Employee_Account_Model a = new SOLLAZO_Employee_Account_Model { eaid = Guid.NewGuid(), ea_eid = e.e_id, ea_user = name, ea_pass = "x", ea_cdate = DateTime.Now };
+            Assert.True(new SOLLAZO_Employee_Account_BLL().Add(a, rights.ToList()));
+            accounts.Add(a.eaid.ToString());
+            employee = e.e_id;
+            return Staff(a.eaid.ToString(), e.e_id.ToString());
+        }
+
+        /// <summary>The repository's root folder, the one that holds start.sh.</summary>
+        public static string RepoRoot()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "start.sh"))) dir = Path.GetDirectoryName(dir.TrimEnd('/'));
+            return dir;
         }
 
         public string Get(string path)

@@ -17,7 +17,6 @@ namespace Marriage.Tests.Site
         private const string Photo = "/marriage/admin/SOLLAZO_VIP_Photo/";
         private const string Visit = "/marriage/admin/SOLLAZO_VIP_Visit/";
         private const string Consume = "/marriage/admin/SOLLAZO_VIP_Consume/";
-        private static readonly byte[] Png = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAIAAAACCAIAAAD91JpzAAAAEElEQVR4nGP4z8AARAwQCgAf7gP9i18U1AAAAABJRU5ErkJggg==");
 
         private readonly List<string> members = new List<string>();
 
@@ -54,7 +53,7 @@ namespace Marriage.Tests.Site
             MultipartFormDataContent form = new MultipartFormDataContent();
             foreach (KeyValuePair<string, string> f in Browser.Fields(b.Get(insert))) form.Add(new StringContent(f.Value), f.Key);
             form.Add(new StringContent("上传"), "btnUpload");
-            form.Add(new ByteArrayContent(Png), "photo1", "wedding.png");
+            form.Add(new ByteArrayContent(Browser.Png), "photo1", "wedding.png");
             Assert.Contains("window.opener.reload()", b.Post(insert, form));
 
             JArray rows = Rows(b, Photo + "SOLLAZO_VIP_Photo_Dataview.aspx?vp_vid=" + m.v_id);

@@ -27,7 +27,6 @@ namespace Marriage.Tests.Site
         private const string AdminEmployee = "48d7c826-eb7f-4623-84f9-daf5ad730007";
         private readonly Browser admin = Browser.Staff();
         private readonly string u = Guid.NewGuid().ToString("N").Substring(0, 10);
-        private static readonly byte[] Png = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAIAAAACCAIAAAD91JpzAAAAEElEQVR4nGP4z8AARAwQCgAf7gP9i18U1AAAAABJRU5ErkJggg==");
         private readonly List<string> members = new List<string>(), employees = new List<string>(), accounts = new List<string>();
 
         public void Dispose()
@@ -92,19 +91,6 @@ namespace Marriage.Tests.Site
             return JObject.Parse(b.Get(Dir + page + "?rows=50&page=1&" + filters))["rows"].ToArray();
         }
 
-        /// <summary>A new employee with an account holding only the given rights, and a browser logged in as it.</summary>
-        private Browser Staff(out Guid employee, params string[] rights)
-        {
-            SOLLAZO_Employee_Model e = new SOLLAZO_Employee_Model { e_id = Guid.NewGuid(), e_name = "员" + u, e_show = true };
-            Assert.True(new SOLLAZO_Employee_BLL().Add(e));
-            employees.Add(e.e_id.ToString());
-            SOLLAZO_Employee_Account_Model a = new SOLLAZO_Employee_Account_Model { eaid = Guid.NewGuid(), ea_eid = e.e_id, ea_user = "m" + u, ea_pass = "x", ea_cdate = DateTime.Now };
-            Assert.True(new SOLLAZO_Employee_Account_BLL().Add(a, rights.ToList()));
-            accounts.Add(a.eaid.ToString());
-            employee = e.e_id;
-            return Browser.Staff(a.eaid.ToString(), e.e_id.ToString());
-        }
-
         [Fact]
         public void AddFindAndPrintAMember()
         {
@@ -137,7 +123,7 @@ namespace Marriage.Tests.Site
             MultipartFormDataContent edit = new MultipartFormDataContent();
             foreach (KeyValuePair<string, string> f in Filled(admin, Form + "?id=" + id, number))
                 edit.Add(new StringContent(f.Key == "txtv_xingming" ? "改" + u : f.Value), f.Key);
-            edit.Add(new ByteArrayContent(Png), "ImageUpload", "me.png");
+            edit.Add(new ByteArrayContent(Browser.Png), "ImageUpload", "me.png");
             Assert.Contains("window.opener.reload()", admin.Post(Form + "?id=" + id, edit));
             SOLLAZO_VIP_Model m = new SOLLAZO_VIP_BLL().GetModel(id);
             Assert.Equal(new[] { "改" + u, DateTime.Now.ToString("yyyy_MM") }, new[] { m.v_xingming, m.v_zhaopian });
@@ -154,7 +140,7 @@ namespace Marriage.Tests.Site
         public void WithoutTheAllRightsOnlyOwnMembersShowAndOthersContactIsHidden()
         {
             Guid employee;
-            Browser own = Staff(out employee, SOLLAZO_VIP_BLL.VIPShow, SOLLAZO_VIP_BLL.VIPQuery, SOLLAZO_VIP_BLL.VIPAdd);
+            Browser own = Browser.NewStaff("员" + u, employees, accounts, out employee, SOLLAZO_VIP_BLL.VIPShow, SOLLAZO_VIP_BLL.VIPQuery, SOLLAZO_VIP_BLL.VIPAdd);
             Assert.Contains("会员已保存", Submit(own, Form, "O" + u));
             Submit(admin, Form, "A" + u);
             SOLLAZO_VIP_Model mine = Stored("O" + u), other = Stored("A" + u);

@@ -74,7 +74,7 @@ namespace Marriage.Tests.Site
         }
 
         [Fact]
-        public void Register_then_log_in_with_the_same_phone_and_password()
+        public void RegisterThenLogInWithTheSamePhoneAndPassword()
         {
             string phone = Phone();
             string html = Register(phone, Pass);
@@ -95,7 +95,7 @@ namespace Marriage.Tests.Site
         }
 
         [Fact]
-        public void Browse_by_age_range_and_education_in_the_list_and_through_show_ajax()
+        public void BrowseByAgeRangeAndEducationInTheListAndThroughShowAjax()
         {
             string young = Member(25), old = Member(30);
             Member(28, Master);
@@ -115,7 +115,7 @@ namespace Marriage.Tests.Site
         }
 
         [Fact]
-        public void Own_profile_and_another_members_profile()
+        public void OwnProfileAndAnotherMembersProfile()
         {
             string me = Member(33), other = Member(41, Master);
             Assert.True(new SOLLAZO_VIP_BLL().Update(new mobile_Model.SOLLAZO_VIP_Model { v_id = new Guid(other), v_zhaopian = "2024_05" }));
@@ -135,7 +135,7 @@ namespace Marriage.Tests.Site
         }
 
         [Fact]
-        public void Message_left_on_a_profile_reaches_its_addressee()
+        public void MessageLeftOnAProfileReachesItsAddressee()
         {
             string from = Member(), to = Member();
             Browser sender = LogIn(from), addressee = LogIn(to);
@@ -152,7 +152,7 @@ namespace Marriage.Tests.Site
         }
 
         [Fact]
-        public void Registration_refuses_a_phone_not_11_long_an_empty_password_and_a_phone_already_registered()
+        public void RegistrationRefusesAPhoneNot11LongAnEmptyPasswordAndAPhoneAlreadyRegistered()
         {
             string phone = Phone();
             Assert.Equal("手机号长度应为11", Alert(Register(phone.Substring(1), Pass)));
@@ -166,7 +166,7 @@ namespace Marriage.Tests.Site
         }
 
         [Fact]
-        public void Login_refuses_a_phone_not_11_long_an_empty_password_and_a_wrong_password()
+        public void LoginRefusesAPhoneNot11LongAnEmptyPasswordAndAWrongPassword()
         {
             string phone = phones[Member()];
             Browser b = new Browser();
@@ -177,7 +177,7 @@ namespace Marriage.Tests.Site
         }
 
         [Fact]
-        public void A_member_page_opened_without_logging_in_sends_to_the_login()
+        public void AMemberPageOpenedWithoutLoggingInSendsToTheLogin()
         {
             const string login = "<Script Language='JavaScript'>top.location.href='/mobile/Login.aspx'</script>";
             Assert.Equal(login, new Browser().Get("/mobile/Show.aspx").Trim());

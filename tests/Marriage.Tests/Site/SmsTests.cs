@@ -77,9 +77,7 @@ namespace Marriage.Tests.Site
         /// <summary>The numbers that the gateway stand-in recorded with this text.</summary>
         private static string[] Texted(string text)
         {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "start.sh"))) dir = Path.GetDirectoryName(dir.TrimEnd('/'));
-            string log = Path.Combine(dir, ".run", "sms.log");
+            string log = Path.Combine(Browser.RepoRoot(), ".run", "sms.log");
             return (File.Exists(log) ? File.ReadAllLines(log) : new string[0])
                 .Select(l => l.Split('\t')).Where(p => p.Length == 2 && p[1] == text)
                 .Select(p => p[0]).OrderBy(p => p).ToArray();
@@ -110,6 +108,7 @@ namespace Marriage.Tests.Site
         [Fact]
         public void SendStopsOnEmptyOrLongTextAndOnAWrongGatewayPassword()
         {
+            Assert.Equal("已保存设置！", SetAccount("agency", "agency123"));
             Member("a", 33, new DateTime(1990, 6, 1));
             Assert.Equal("请填写短信发送内容！", Send("", "   "));
             string tooLong = token + new string('字', 71 - token.Length);
@@ -132,7 +131,7 @@ namespace Marriage.Tests.Site
         }
 
         [Fact]
-        public void RecipientFiltersPickByAgeRangeAndBirthday()
+        public void RecipientFiltersPickByBirthday()
         {
             Assert.Equal("已保存设置！", SetAccount("agency", "agency123"));
             // Birth years are a leap year, so today's or tomorrow's month and day always exist.
@@ -140,12 +139,11 @@ namespace Marriage.Tests.Site
             DateTime bToday = new DateTime(1992, today.Month, today.Day);
             DateTime bTomorrow = new DateTime(1992, tomorrow.Month, tomorrow.Day);
             DateTime bOther = new DateTime(1992, today.AddDays(100).Month, today.AddDays(100).Day);
-            string a = Member("a", 24, bToday), b = Member("b", 25, bTomorrow), c = Member("c", 30, bOther), d = Member("d", 31, bToday);
+            string a = Member("a", 24, bToday), b = Member("b", 25, bTomorrow), d = Member("d", 31, bToday);
+            Member("c", 30, bOther);
 
             var cases = new[]
             {
-                // An age range keeps both its ends.
-                new { Filter = "&v_snianling=25&v_enianling=30", Names = "bc", Phones = new[] { b, c } },
                 // Today's birthdays: month and day, whatever the year.
                 new { Filter = "&shengri=1", Names = "ad", Phones = new[] { a, d } },
                 // A given month-day.

@@ -48,13 +48,6 @@ namespace Marriage.Tests.Site
             }
         }
 
-        private static string Root()
-        {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "start.sh"))) dir = Path.GetDirectoryName(dir.TrimEnd('/'));
-            return dir;
-        }
-
         [Fact]
         public void LoginSendsAnUnlicensedSiteToRegistration()
         {
@@ -63,7 +56,7 @@ namespace Marriage.Tests.Site
                 new Dictionary<string, string> { { "txtUsername", "admin" }, { "txtPassword", "admin888" } }, "btnLogin", imageButton: true);
             Assert.Contains("alert('本软件未授权');location.href='/marriage/login/regsiter/Register.aspx';", html);
             Assert.Null(b.Cookies.GetCookies(new Uri(Browser.Root))["25175_Marriage_Admin"]);
-            Assert.False(File.Exists(Path.Combine(Root(), "web", "info.key")));
+            Assert.False(File.Exists(Path.Combine(Browser.RepoRoot(), "web", "info.key")));
         }
 
         [Fact]
@@ -91,7 +84,7 @@ namespace Marriage.Tests.Site
             Assert.Contains("<span id=\"LabMsg\">服务器返回资料错误</span>", html);
             Assert.Contains("ChangeMsgClass('Danger')", html);
             Assert.NotNull(accounts.Login("admin", "admin888"));
-            Assert.False(File.Exists(Path.Combine(Root(), "web", "info.key")));
+            Assert.False(File.Exists(Path.Combine(Browser.RepoRoot(), "web", "info.key")));
         }
 
         [Fact]
