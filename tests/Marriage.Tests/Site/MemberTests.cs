@@ -24,7 +24,6 @@ namespace Marriage.Tests.Site
     {
         private const string Dir = "/marriage/admin/SOLLAZO_VIP/";
         private const string Form = Dir + "SOLLAZO_VIP_Edit.aspx";
-        private const string AdminEmployee = "48d7c826-eb7f-4623-84f9-daf5ad730007";
         private readonly Browser admin = Browser.Staff();
         private readonly string u = Guid.NewGuid().ToString("N").Substring(0, 10);
         private readonly List<string> members = new List<string>(), employees = new List<string>(), accounts = new List<string>();
@@ -97,7 +96,7 @@ namespace Marriage.Tests.Site
             string number = "N" + u;
             Assert.Contains("会员已保存", Submit(admin, Form, number));
             SOLLAZO_VIP_Model m = Stored(number);
-            Assert.Equal(new[] { "名" + number, "女", "34", "T" + number, AdminEmployee }, new[] { m.v_xingming, m.v_xingbie, m.v_nianling.ToString(), m.v_shouji, m.v_cemp.ToString() });
+            Assert.Equal(new[] { "名" + number, "女", "34", "T" + number, Browser.AdminEmployee }, new[] { m.v_xingming, m.v_xingbie, m.v_nianling.ToString(), m.v_shouji, m.v_cemp.ToString() });
             Assert.Single(new SOLLAZO_VIP_AiHao_BLL().VipAiHao(m.v_id));
 
             // Found by the list's filter, the search's option filter and the picker's.
