@@ -6,7 +6,7 @@
 <head><meta charset="utf-8" /><meta id="viewport" name="viewport" content="width=device-width, initial-scale=1" runat="server" /><title>我的资料</title></head>
 <body>
 <uc:Header ID="Header1" runat="server" />
-<p><img src="/marriage/control/ps/<%: zhaopian %>/<%: id %>.jpg" width="120" alt="" /></p>
+<% if (!string.IsNullOrEmpty(zhaopian)) { %><p><img src="/marriage/control/ps/<%: zhaopian %>/<%: id %>.jpg" width="120" alt="" /></p><% } %>
 <div><asp:Repeater ID="rpt_photos" runat="server"><ItemTemplate><img src="/marriage/control/ps/<%# Eval("vp_imgPath") %>/<%# Eval("vp_id") %>.jpg" width="80" alt="" /> </ItemTemplate></asp:Repeater></div>
 <h3>基本资料</h3>
 <table id="profile">

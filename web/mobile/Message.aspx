@@ -8,7 +8,7 @@
 <uc:Header ID="Header" runat="server" />
 <ul>
 <asp:Repeater ID="rptlst" runat="server"><ItemTemplate>
-<li><a href="visit.aspx?id=<%# Eval("v_id") %>"><img src="/marriage/control/ps/<%# Eval("v_zhaopian") %>/<%# Eval("v_id") %>.jpg" width="40" alt="" /> <%# Eval("v_numberID") %></a> <%# Eval("m_cdate") %><br /><%# HttpUtility.HtmlEncode(Eval("m_msg")) %></li>
+<li><a href="visit.aspx?id=<%# Eval("v_id") %>"><%# Eval("v_zhaopian").ToString() != "" ? "<img src=\"/marriage/control/ps/" + Eval("v_zhaopian") + "/" + Eval("v_id") + ".jpg\" width=\"40\" alt=\"\" />" : "" %> <%# Eval("v_numberID") %></a> <%# Eval("m_cdate") %><br /><%# HttpUtility.HtmlEncode(Eval("m_msg")) %></li>
 </ItemTemplate></asp:Repeater>
 </ul>
 <uc:Footer ID="Footer" runat="server" />

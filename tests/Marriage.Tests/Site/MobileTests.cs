@@ -125,6 +125,7 @@ namespace Marriage.Tests.Site
             Assert.Contains("<td>33</td>", info);
             Assert.Contains(" selected=\"selected\">本科", info);
             Assert.Contains("<td>" + phones[me] + "</td>", info);
+            Assert.DoesNotContain("/marriage/control/ps//", info);
 
             string visit = b.Get("/mobile/visit.aspx?id=" + other);
             Assert.Contains("<td>41</td>", visit);
