@@ -110,36 +110,22 @@ public partial class marriage_admin_SOLLAZO_VIP_SOLLAZO_VIP_Dataview : System.We
     /// </summary>
     public void BuildQuery(MyQuery query)
     {
-        string text = Value("v_numberID");
-        if (text != null)
-        {
-            query.AddParam(bll.GetParam(SOLLAZO_VIP_DAL.v_numberID, text), OperType.Contains);
-        }
-        text = Value("v_xingming");
-        if (text != null)
-        {
-            query.AddParam(bll.GetParam(SOLLAZO_VIP_DAL.v_xingming, text), OperType.Contains);
-        }
-        text = Value("v_xingbie");
-        if (text != null)
-        {
-            query.AddParam(bll.GetParam(SOLLAZO_VIP_DAL.v_xingbie, text), OperType.Equals);
-        }
+        AddTextFilters(bll, query, Request);
         int number;
-        if (int.TryParse(Value("minnianling"), out number))
+        if (int.TryParse(Value(Request, "minnianling"), out number))
         {
             query.AddParam(bll.GetParam(SOLLAZO_VIP_DAL.v_nianling, number), OperType.GreaterThanAndEquals);
         }
-        if (int.TryParse(Value("maxnianling"), out number))
+        if (int.TryParse(Value(Request, "maxnianling"), out number))
         {
             query.AddParam(bll.GetParam(SOLLAZO_VIP_DAL.v_nianling, number), OperType.LessThanAndEquals);
         }
         DateTime day;
-        if (DateTime.TryParse(Value("minruhueiriqi"), out day))
+        if (DateTime.TryParse(Value(Request, "minruhueiriqi"), out day))
         {
             query.AddParam(bll.GetParam(SOLLAZO_VIP_DAL.v_ruhueiriqi, day.Date), OperType.GreaterThanAndEquals);
         }
-        if (DateTime.TryParse(Value("maxruhueiriqi"), out day))
+        if (DateTime.TryParse(Value(Request, "maxruhueiriqi"), out day))
         {
             query.AddParam(bll.GetParam(SOLLAZO_VIP_DAL.v_ruhueiriqi, day.Date.AddDays(1).AddSeconds(-1)), OperType.LessThanAndEquals);
         }
@@ -154,17 +140,40 @@ public partial class marriage_admin_SOLLAZO_VIP_SOLLAZO_VIP_Dataview : System.We
         foreach (string column in options)
         {
             Guid id;
-            if (Guid.TryParse(Value(column), out id))
+            if (Guid.TryParse(Value(Request, column), out id))
             {
                 query.AddParam(bll.GetParam(column, id), OperType.Equals);
             }
         }
     }
 
-    /// <summary>The trimmed request value, or null when it is missing or blank.</summary>
-    private string Value(string name)
+    /// <summary>
+    /// The filters that the member picker (SOLLAZO_VIP_SelectDataView) shares with the list: the
+    /// number and the name match a part, the sex matches exactly.
+    /// </summary>
+    internal static void AddTextFilters(SOLLAZO_VIP_BLL bll, MyQuery query, HttpRequest request)
     {
-        string value = Request[name];
+        string text = Value(request, "v_numberID");
+        if (text != null)
+        {
+            query.AddParam(bll.GetParam(SOLLAZO_VIP_DAL.v_numberID, text), OperType.Contains);
+        }
+        text = Value(request, "v_xingming");
+        if (text != null)
+        {
+            query.AddParam(bll.GetParam(SOLLAZO_VIP_DAL.v_xingming, text), OperType.Contains);
+        }
+        text = Value(request, "v_xingbie");
+        if (text != null)
+        {
+            query.AddParam(bll.GetParam(SOLLAZO_VIP_DAL.v_xingbie, text), OperType.Equals);
+        }
+    }
+
+    /// <summary>The trimmed request value, or null when it is missing or blank.</summary>
+    private static string Value(HttpRequest request, string name)
+    {
+        string value = request[name];
         return value == null || value.Trim() == string.Empty ? null : value.Trim();
     }
 }

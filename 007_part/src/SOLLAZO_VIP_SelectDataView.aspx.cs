@@ -40,21 +40,7 @@ public partial class marriage_admin_SOLLAZO_VIP_SOLLAZO_VIP_SelectDataView : Sys
         }
         query.AddOrder(SOLLAZO_VIP_DAL.v_index);
 
-        string text = Value("v_numberID");
-        if (text != null)
-        {
-            query.AddParam(bll.GetParam(SOLLAZO_VIP_DAL.v_numberID, text), OperType.Contains);
-        }
-        text = Value("v_xingming");
-        if (text != null)
-        {
-            query.AddParam(bll.GetParam(SOLLAZO_VIP_DAL.v_xingming, text), OperType.Contains);
-        }
-        text = Value("v_xingbie");
-        if (text != null)
-        {
-            query.AddParam(bll.GetParam(SOLLAZO_VIP_DAL.v_xingbie, text), OperType.Equals);
-        }
+        marriage_admin_SOLLAZO_VIP_SOLLAZO_VIP_Dataview.AddTextFilters(bll, query, Request);
 
         int count;
         DataTable dt = bll.PageingQuery(page, rows, query, out count);
@@ -75,12 +61,5 @@ public partial class marriage_admin_SOLLAZO_VIP_SOLLAZO_VIP_SelectDataView : Sys
         Response.ContentType = "application/json";
         Response.Write(json);
         Response.End();
-    }
-
-    /// <summary>The trimmed request value, or null when it is missing or blank.</summary>
-    private string Value(string name)
-    {
-        string value = Request[name];
-        return value == null || value.Trim() == string.Empty ? null : value.Trim();
     }
 }
