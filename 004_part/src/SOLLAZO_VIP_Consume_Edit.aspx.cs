@@ -84,8 +84,14 @@ public partial class marriage_admin_SOLLAZO_VIP_Consume_SOLLAZO_VIP_Consume_Edit
                 return;
             }
 
+            if (txtvc_xfDate.Text.Trim() == string.Empty)
+            {
+                MessageBox.Show(Page, "请填写消费日期！");
+                return;
+            }
+
             Guid p_vc_vid = new Guid(hfvid.Value.Trim());
-            decimal p_vc_Amount = Convert.ToDecimal(txtvc_Amount.Text.Trim());
+            decimal p_vc_Amount = txtvc_Amount.Text.Trim() == string.Empty ? 0 : Convert.ToDecimal(txtvc_Amount.Text.Trim());
             Guid p_vc_xflxid = ddlvc_xflxid.Text.Trim() == string.Empty ? Guid.Empty : new Guid(ddlvc_xflxid.Text.Trim());
             Guid p_vc_jffsid = ddlvc_jffsid.Text.Trim() == string.Empty ? Guid.Empty : new Guid(ddlvc_jffsid.Text.Trim());
             DateTime p_vc_xfDate = DateTime.Parse(txtvc_xfDate.Text);
