@@ -95,10 +95,15 @@ public partial class marriage_admin_SOLLAZO_VIP_Consume_SOLLAZO_VIP_Consume_Inse
                 return 3;
             }
             Guid p_vc_vid = new Guid(hfvid.Value.Trim());
-            decimal p_vc_Amount = Convert.ToDecimal(txtvc_Amount.Text.Trim());
+            decimal p_vc_Amount = txtvc_Amount.Text.Trim() == string.Empty ? 0 : Convert.ToDecimal(txtvc_Amount.Text.Trim());
             Guid p_vc_xflxid = ddlvc_xflxid.Text.Trim() == string.Empty ? Guid.Empty:new Guid(ddlvc_xflxid.Text.Trim());
             Guid p_vc_jffsid = ddlvc_jffsid.Text.Trim() == string.Empty ? Guid.Empty : new Guid(ddlvc_jffsid.Text.Trim());
-            DateTime p_vc_xfDate = DateTime.Parse(txtvc_xfDate.Text);
+            DateTime p_vc_xfDate;
+            if (!DateTime.TryParse(txtvc_xfDate.Text, out p_vc_xfDate))
+            {
+                MessageBox.Show(this.Page, "错误！消费日期无效的格式！");
+                return 3;
+            }
             string p_vc_note = PageValidate.InputText(txtvc_note.Text, 255);
 
             SOLLAZO_VIP_Consume_Model model = new SOLLAZO_VIP_Consume_Model();
