@@ -100,6 +100,11 @@ using Marriage_Common;
             model.e_nativePlace = e_nativePlace;
             model.e_contact = e_contact;
             model.e_wdate = e_wdate;
+            if (ddld_did.SelectedValue == string.Empty)
+            {
+                MessageBox.Show(this.Page, "请选择部门！");
+                return;
+            }
                  model.e_did = new Guid(ddld_did.SelectedValue);
     bool result = bll.Update(model);
     if (result)
