@@ -73,6 +73,12 @@ public partial class mobile_Reg : System.Web.UI.Page
                 Response.Write("<script>alert('请输入学历')</script>");
                 return;
             }
+            if (string.IsNullOrEmpty(marrige))
+            {
+                //注册用户失败，请选择婚姻状况
+                Response.Write("<script>alert('请输入婚姻状况')</script>");
+                return;
+            }
             if (string.IsNullOrEmpty(sal))
             {
                 //注册用户失败，请选择月收入
