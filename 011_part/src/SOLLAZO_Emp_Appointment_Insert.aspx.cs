@@ -58,8 +58,7 @@ public partial class marriage_admin_SOLLAZO_Emp_Appointment_SOLLAZO_Emp_Appointm
     }
 
     /// <summary>
-    /// Resets every input after a successful save. The hidden member and consultant ids are not
-    /// cleared, so a stale id is saved again unless a new choice overwrites it.
+    /// Resets every input after a successful save, including the hidden member and consultant ids.
     /// </summary>
     private void Clear()
     {
@@ -80,6 +79,9 @@ public partial class marriage_admin_SOLLAZO_Emp_Appointment_SOLLAZO_Emp_Appointm
         chkea_isfk.Checked = false;
         ddlea_Avip.Text = string.Empty;
         txtea_Anote.Text = string.Empty;
+        hfAvipID.Value = string.Empty;
+        hfBvipID.Value = string.Empty;
+        hfEmpID.Value = string.Empty;
     }
 
     private int Save(){
