@@ -39,6 +39,14 @@ public partial class admin_index_UpdatePassword : System.Web.UI.Page
                     }
                 }
 
+                if (_newPassword.ToString() != _newPasswordTow.ToString())
+                {
+                    result.Accumulate("state", -1);
+                    result.Accumulate("msg", "两次输入的新密码不一致！");
+                    Response.Write(result);
+                    Response.End();
+                }
+
                 userModel.ea_user = _newName.ToString();
                 // Stored encrypted with passKey.
                 userModel.ea_pass = EncryptString.Encrypt(_newPassword.ToString(), EncryptString.passKey);
