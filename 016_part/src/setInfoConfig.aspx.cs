@@ -33,8 +33,8 @@ public partial class marriage_admin_duanxin_setInfoConfig : System.Web.UI.Page
     {
         #region
         string username = txtUser.Text.Trim();
-        // The password box is never prefilled, so each save encrypts and stores whatever was typed
-        // this time.
+        // The password box is never prefilled, so a save encrypts and stores a new password only
+        // when one was typed this time.
         string password = txtPass.Text.Trim();
         string passwordKey = "52107F6B-04AA-4992-9F67-F8085CB869A2";
 
@@ -42,7 +42,10 @@ public partial class marriage_admin_duanxin_setInfoConfig : System.Web.UI.Page
         mod.c_value = username;
 
         SOLLAZO_Config_Model mod2 = bll.GetModel(Guid.Parse(passwordKey));
-        mod2.c_value = EncryptString.Encrypt(password, EncryptString.passKey);
+        if (password != "")
+        {
+            mod2.c_value = EncryptString.Encrypt(password, EncryptString.passKey);
+        }
 
         string connectionString = WebConnection.ConnectionString;
 
