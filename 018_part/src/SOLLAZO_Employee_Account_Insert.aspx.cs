@@ -110,6 +110,11 @@ public partial class marriage_admin_SOLLAZO_Employee_Account_SOLLAZO_Employee_Ac
             return 3;
         }
 
+        if (string.IsNullOrEmpty(this.hfEmpID.Value))
+        {
+            MessageBox.Show(this.Page, "请选择员工！");
+            return 3;
+        }
         Guid ea_eid = new Guid(this.hfEmpID.Value);
         bool ea_islogin = chkea_islogin.Checked;
         string ea_user = PageValidate.InputText(txtea_user.Text, 50);
