@@ -105,9 +105,9 @@ namespace Marriage_DBUtility
 
             string sql2 = "SELECT 1 WHERE Exists(SELECT [name] FROM sysobjects WHERE NAME = 'Cursor_Pager' and type='P')";
 
-            if (SQLServerHelper.ExecuteScalar(WebConnection.ConnectionString, CommandType.Text, sql2) == null)
+            if (SQLServerHelper.ExecuteScalar(ConnectionString, CommandType.Text, sql2) == null)
             {//不存在
-                SQLServerHelper.ExecuteNonQuery(WebConnection.ConnectionString, CommandType.Text, sql);
+                SQLServerHelper.ExecuteNonQuery(ConnectionString, CommandType.Text, sql);
 
             }
 
@@ -128,7 +128,7 @@ namespace Marriage_DBUtility
 
             SqlParameter intPageCount = new SqlParameter("@pagecount", SqlDbType.Int);
             intPageCount.Direction = ParameterDirection.Output;
-            DataSet myDataSet = SQLServerHelper.ExecuteDataset(WebConnection.ConnectionString, CommandType.StoredProcedure, "Cursor_Pager", sql11, intCurrentPage, intPageSize, intRecordCount, intPageCount);
+            DataSet myDataSet = SQLServerHelper.ExecuteDataset(ConnectionString, CommandType.StoredProcedure, "Cursor_Pager", sql11, intCurrentPage, intPageSize, intRecordCount, intPageCount);
             recoredcount = intRecordCount.Value == DBNull.Value ? 0 : Convert.ToInt32(intRecordCount.Value);
             pagecount = intPageCount.Value == DBNull.Value ? 0 : Convert.ToInt32(intPageCount.Value);
             return myDataSet.Tables[1];
