@@ -1107,7 +1107,7 @@ return service.Delete(string.Format("{0}=@{0}","v_index"),null,service.v_indexPa
 		{
 			// The data comes from this class's own table and is always ordered by v_index. Column
 			// and Where are put into the SQL as text, so only the values in param are bound.
-			return service.GetData(Column,mobile_DAL.SOLLAZO_VIP_DAL.TableName,Where,"v_index",null,param);
+			return service.GetData(Column,mobile_DAL.SOLLAZO_VIP_DAL.TableName,Where,"v_index",tran,param);
 		}
 		#endregion BasicMethod
 
