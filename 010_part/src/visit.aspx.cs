@@ -134,8 +134,7 @@ public class mobile_visit : System.Web.UI.Page
             yixiang_tizhong = model.v_yitizhong;
             yixiang_xueli = model.v_yixueli;
             yixiang_yueshouru = model.v_yiyueshouru;
-            // Takes the member's own household field, as does hukou above.
-            yixiang_hukou = model.v_hukou;
+            yixiang_hukou = model.v_yihukou;
             yixiang_juzhudi = model.v_yijuzhudi;
             yixiang_hunyinzhuangkuang = model.v_yihunyinzhuangkuang;
             yixiang_zinvqingkuang = model.v_yiyouwuzinv;
