@@ -80,6 +80,7 @@ public partial class marriage_admin_SOLLAZO_Employee_Account_SOLLAZO_Employee_Ac
     private void Clear()
     {
         ddlea_eid.Text = string.Empty;
+        hfEmpID.Value = string.Empty;
         txtea_user.Text = string.Empty;
         txtea_pass.Text = string.Empty;
         txtea_note.Text = string.Empty;
