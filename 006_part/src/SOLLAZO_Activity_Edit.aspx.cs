@@ -52,7 +52,12 @@ public partial class marriage_admin_SOLLAZO_Activity_SOLLAZO_Activity_Edit : Sys
             return;
         }
 
-        DateTime new_a_date = DateTime.Parse(txta_date.Text);
+        DateTime new_a_date;
+        if (!DateTime.TryParse(txta_date.Text, out new_a_date))
+        {
+            MessageBox.Show(Page, "错误！活动日期无效的格式！");
+            return;
+        }
         string new_a_info = PageValidate.InputText(txta_info.Text, 255);
         bool new_a_all = Convert.ToBoolean(chka_all.SelectedValue);
 

@@ -66,7 +66,12 @@ public partial class marriage_admin_SOLLAZO_Activity_SOLLAZO_Activity_Insert : S
             return 3;
         }
 
-        DateTime new_a_date = DateTime.Parse(txta_date.Text);
+        DateTime new_a_date;
+        if (!DateTime.TryParse(txta_date.Text, out new_a_date))
+        {
+            MessageBox.Show(this.Page, "错误！活动日期无效的格式！");
+            return 3;
+        }
         string new_a_info = PageValidate.InputText(txta_info.Text, 255);
         bool new_a_all = Convert.ToBoolean(chka_all.SelectedValue);
         Guid new_a_cemp = new Guid(SOLLAZO_Employee_Account_BLL.getUser(SOLLAZO_Employee_Account_BLL.UserEmployee));
