@@ -84,6 +84,12 @@ namespace Marriage.Tests.Site
             Assert.Equal(1, (int)Json(staff.Post(Acc + "SOLLAZO_Employee_Account_SetShow.aspx", new Dictionary<string, string> {
                 { "id", account.eaid.ToString() }, { "column", "ea_islogin" }, { "show", "false" } }))["state"]);
             Assert.False(new SOLLAZO_Employee_Account_BLL().GetModel(account.eaid).ea_islogin);
+
+            // 保存 keeps the window open for the next account, with no employee picked.
+            fields.Remove("btnClose");
+            fields["btnSubmit"] = "submit";
+            fields["txtea_user"] = user + "b";
+            Assert.Equal("", Browser.Fields(staff.Post(Acc + "SOLLAZO_Employee_Account_Insert.aspx", fields))["hfEmpID"]);
         }
 
         [Fact]

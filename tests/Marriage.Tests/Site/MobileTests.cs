@@ -118,7 +118,8 @@ namespace Marriage.Tests.Site
         public void OwnProfileAndAnotherMembersProfile()
         {
             string me = Member(33), other = Member(41, Master);
-            Assert.True(new SOLLAZO_VIP_BLL().Update(new mobile_Model.SOLLAZO_VIP_Model { v_id = new Guid(other), v_zhaopian = "2024_05" }));
+            Assert.True(new SOLLAZO_VIP_BLL().Update(new mobile_Model.SOLLAZO_VIP_Model { v_id = new Guid(other), v_zhaopian = "2024_05", v_yihukou = "上海" }));
+            Assert.True(new SOLLAZO_VIP_BLL().Update(new mobile_Model.SOLLAZO_VIP_Model { v_id = new Guid(me), v_yihukou = "上海" }));
             Browser b = LogIn(me);
 
             string info = b.Get("/mobile/Info.aspx");
@@ -126,11 +127,13 @@ namespace Marriage.Tests.Site
             Assert.Contains(" selected=\"selected\">本科", info);
             Assert.Contains("<td>" + phones[me] + "</td>", info);
             Assert.DoesNotContain("/marriage/control/ps//", info);
+            Assert.Contains("<td>户口</td><td>上海</td>", info);
 
             string visit = b.Get("/mobile/visit.aspx?id=" + other);
             Assert.Contains("<td>41</td>", visit);
             Assert.Contains("<td>" + phones[other] + "</td>", visit);
             Assert.Contains(" selected=\"selected\">硕士", visit);
+            Assert.Contains("<td>户口</td><td>上海</td>", visit);
             Assert.Contains("liuyan.aspx?id=" + other, visit);
             Assert.Contains("<img src=\"/marriage/control/ps/2024_05/" + other + ".jpg\"", visit);
         }

@@ -92,6 +92,9 @@ namespace Marriage.Tests.Site
             string stored = config.GetModel(PassKey).c_value;
             Assert.NotEqual("agency123", stored);
             Assert.Equal("agency123", EncryptString.Decrypt(stored, EncryptString.passKey));
+            // A save with the password box left empty changes the name only.
+            Assert.Equal("已保存设置！", SetAccount("agency", ""));
+            Assert.Equal(stored, config.GetModel(PassKey).c_value);
 
             DateTime birthday = new DateTime(1990, 6, 1);
             string a = Member("a", 25, birthday), b = Member("b", 30, birthday);
