@@ -79,7 +79,7 @@ namespace mobile_DBUtility
         public void Add(string column, object value, OperType oper, bool isOr)
         {
             SqlParameter param = new SqlParameter(string.Format("@w{0}", parameters.Count), value ?? System.DBNull.Value);
-            string condition = Marriage_DBUtility.MyQuery.Condition(column, param, (Marriage_DBUtility.OperType)(int)oper);
+            string condition = Marriage_DBUtility.MyQuery.Condition(column, param, (Marriage_DBUtility.OperType)oper);
             if (oper != OperType.isNull && oper != OperType.isNotNull) parameters.Add(param);
             if (where.Length > 0) where.Append(isOr ? " OR " : " AND ");
             where.AppendFormat("({0})", condition);
