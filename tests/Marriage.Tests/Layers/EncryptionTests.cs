@@ -27,7 +27,7 @@ namespace Marriage.Tests.Layers
             Assert.Contains("系统提醒", Site.Browser.Staff().Get(page));
 
             Site.Browser forged = new Site.Browser();
-            forged.Cookies.Add(new Uri(Site.Browser.Root), new System.Net.Cookie("25175_Marriage_Admin", Site.Browser.AdminAccount));
+            forged.Cookies.Add(new Uri(Site.Browser.Root), new System.Net.Cookie(Marriage_BLL.SOLLAZO_Employee_Account_BLL.SystemUser, Site.Browser.AdminAccount));
             Assert.Contains("top.location.href='/marriage/login/Login.aspx'", forged.Get(page));
         }
     }

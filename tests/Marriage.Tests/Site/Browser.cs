@@ -41,8 +41,8 @@ namespace Marriage.Tests.Site
         public static Browser Staff(string account = AdminAccount, string employee = AdminEmployee)
         {
             Browser b = new Browser();
-            b.Cookies.Add(new Uri(Root), new Cookie("25175_Marriage_Admin", EncryptString.Encrypt(account)));
-            b.Cookies.Add(new Uri(Root), new Cookie("25175_Marriage_Admin_Emp", EncryptString.Encrypt(employee)));
+            b.Cookies.Add(new Uri(Root), new Cookie(SOLLAZO_Employee_Account_BLL.SystemUser, EncryptString.Encrypt(account)));
+            b.Cookies.Add(new Uri(Root), new Cookie(SOLLAZO_Employee_Account_BLL.UserEmployee, EncryptString.Encrypt(employee)));
             return b;
         }
 

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Marriage.Tests.Site
 {
-    /// <summary>Employees, their accounts and rights, and the six statistics reports (issue 8).</summary>
+    /// <summary>Employees, their accounts and rights, and the six statistics reports.</summary>
     public class EmployeeTests
     {
         const string Emp = "/marriage/admin/SOLLAZO_Employee/";

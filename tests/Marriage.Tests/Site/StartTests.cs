@@ -55,7 +55,7 @@ namespace Marriage.Tests.Site
             string html = b.PostBack("/marriage/login/Login.aspx",
                 new Dictionary<string, string> { { "txtUsername", "admin" }, { "txtPassword", "admin888" } }, "btnLogin", imageButton: true);
             Assert.Contains("alert('本软件未授权');location.href='/marriage/login/regsiter/Register.aspx';", html);
-            Assert.Null(b.Cookies.GetCookies(new Uri(Browser.Root))["25175_Marriage_Admin"]);
+            Assert.Null(b.Cookies.GetCookies(new Uri(Browser.Root))[SOLLAZO_Employee_Account_BLL.SystemUser]);
             Assert.False(File.Exists(Path.Combine(Browser.RepoRoot(), "web", "info.key")));
         }
 
