@@ -100,9 +100,9 @@ namespace Marriage.Tests.Site
             Assert.Null(new SOLLAZO_Emp_Appointment_BLL().GetModel(new Guid(id)));
 
             // 保存 keeps the window open for the next appointment, with no member or consultant picked.
-            string next = staff.PostBack(Emp + "SOLLAZO_Emp_Appointment_Insert.aspx", new Dictionary<string, string> {
-                { "hfEmpID", Browser.AdminEmployee }, { "hfAvipID", a.ToString() }, { "hfBvipID", b.ToString() }, { "ddlea_yjzt", Waiting } }, "btnSubmit");
-            Assert.Equal(new[] { "", "", "" }, new[] { "hfEmpID", "hfAvipID", "hfBvipID" }.Select(f => Browser.Fields(next)[f]));
+            Dictionary<string, string> next = Browser.Fields(staff.PostBack(Emp + "SOLLAZO_Emp_Appointment_Insert.aspx", new Dictionary<string, string> {
+                { "hfEmpID", Browser.AdminEmployee }, { "hfAvipID", a.ToString() }, { "hfBvipID", b.ToString() }, { "ddlea_yjzt", Waiting } }, "btnSubmit"));
+            Assert.Equal(new[] { "", "", "" }, new[] { "hfEmpID", "hfAvipID", "hfBvipID" }.Select(f => next[f]));
             Deleted(Emp + "SOLLAZO_Emp_Appointment_Delete.aspx", (string)Assert.Single(Rows(staff, Emp + "SOLLAZO_Emp_Appointment_DataView.aspx?ea_Avip=" + a))["id"]);
         }
 
