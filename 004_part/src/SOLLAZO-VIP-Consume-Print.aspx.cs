@@ -19,6 +19,14 @@ public partial class marriage_admin_SOLLAZO_VIP_Consume_SOLLAZO_VIP_Consume_Prin
 
     protected void Page_Load(object sender, EventArgs e)
     {
+        SOLLAZO_Employee_Account_BLL.AdminNotLoginBack();
+        SOLLAZO_Authority_List auth = new SOLLAZO_Authority_List();
+        if (!auth.Contains(SOLLAZO_VIP_Consume_BLL.ConsumeShow) && !auth.Contains(SOLLAZO_VIP_Consume_BLL.ConsumeAllShow))
+        {
+            Response.Write("没有权限");
+            Response.End();
+        }
+
         if (Request["vc_vid"] != null && Request["vc_vid"].ToString().Trim() != string.Empty)
         {
             MyFrom from = new MyFrom(SOLLAZO_VIP_Consume_DAL.TableName);
@@ -41,7 +49,11 @@ public partial class marriage_admin_SOLLAZO_VIP_Consume_SOLLAZO_VIP_Consume_Prin
 
             query.AddParam(bll.GetParam(SOLLAZO_VIP_Consume_DAL.vc_vid, new Guid(Request["vc_vid"].ToString().Trim())), OperType.Equals);
 
-            if (Request["all"] != null && Request["all"].ToString() != string.Empty)
+            if (auth.NotContains(SOLLAZO_VIP_Consume_BLL.ConsumeAllShow))
+            {
+                query.AddParam(bll.GetParam(SOLLAZO_VIP_Consume_DAL.vc_cemp, auth.UserModel().ea_eid), OperType.Equals);
+            }
+            else if (Request["all"] != null && Request["all"].ToString() != string.Empty)
             {
                 query.AddParam(bll.GetParam(SOLLAZO_VIP_Consume_DAL.vc_cemp, new Guid(Request["all"].ToString())), OperType.Equals);
             }

@@ -155,6 +155,11 @@ namespace Marriage.Tests.Site
                 Assert.Equal(2, Rows(admin, dataview).Count);
                 Assert.Equal("顾问", (string)Assert.Single(Rows(own, dataview))["vc_note"]);
                 Assert.Contains("all=" + account.ea_eid, own.Get(Consume + "SOLLAZO-VIP-Consume-Info.aspx?id=" + m.v_id));
+                // The print keeps to the same rule without the info page's all=, and asks for a login.
+                string print = Consume + "SOLLAZO-VIP-Consume-Print.aspx?vc_vid=" + m.v_id;
+                Assert.Contains("顾问", own.Get(print));
+                Assert.DoesNotContain("管理员", own.Get(print));
+                Assert.DoesNotContain("顾问", new Browser().Get(print));
 
                 Assert.Contains("请选择会员", AddPayment(admin, null, "300", "无会员" + m.v_numberID));
                 Assert.False(new SOLLAZO_VIP_Consume_BLL().isExist(Marriage_DAL.SOLLAZO_VIP_Consume_DAL.vc_note, "无会员" + m.v_numberID));
