@@ -31,7 +31,7 @@ public partial class marriage_admin_SOLLAZO_Activity_SOLLAZO_Activity_Delete : S
 
             try
             {
-                bool flag = (bll.Delete(new string[] { Request["deleteKey"].ToString() }) == 1);
+                bool flag = !IsOthers(auth, bll, new string[] { Request["deleteKey"].ToString() }) && (bll.Delete(new string[] { Request["deleteKey"].ToString() }) == 1);
                 if (flag)
                 {
                     jo.Accumulate("state", 1);
@@ -68,10 +68,18 @@ public partial class marriage_admin_SOLLAZO_Activity_SOLLAZO_Activity_Delete : S
                 try
                 {
                     string[] delList = deleteList.Split(',');
-                    int count = bll.Delete(delList);
+                    if (IsOthers(auth, bll, delList))
+                    {
+                        jo.Accumulate("state", -1);
+                        jo.Accumulate("data", "删除操作失败！");
+                    }
+                    else
+                    {
+                        int count = bll.Delete(delList);
 
-                    jo.Accumulate("state", 1);
-                    jo.Accumulate("data", count);
+                        jo.Accumulate("state", 1);
+                        jo.Accumulate("data", count);
+                    }
                 }
                 catch (Exception)
                 {
@@ -83,5 +91,25 @@ public partial class marriage_admin_SOLLAZO_Activity_SOLLAZO_Activity_Delete : S
             Response.Write(jo);
             Response.End();
         }
+    }
+
+    /// <summary>
+    /// 不是管理所有活动的只能删除自己创建的活动
+    /// </summary>
+    private bool IsOthers(SOLLAZO_Authority_List auth, SOLLAZO_Activity_BLL bll, string[] keys)
+    {
+        if (auth.Contains(SOLLAZO_Activity_BLL.ActivityAllShow))
+        {
+            return false;
+        }
+        foreach (string key in keys)
+        {
+            SOLLAZO_Activity_Model model = bll.GetModel(new Guid(key));
+            if (model != null && model.a_cemp != auth.UserModel().ea_eid)
+            {
+                return true;
+            }
+        }
+        return false;
     }
 }

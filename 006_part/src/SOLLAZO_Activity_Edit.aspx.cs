@@ -31,6 +31,12 @@ public partial class marriage_admin_SOLLAZO_Activity_SOLLAZO_Activity_Edit : Sys
 
                 SOLLAZO_Activity_BLL bll = new SOLLAZO_Activity_BLL();
                 SOLLAZO_Activity_Model model = bll.GetModel(new Guid(ViewState["key"].ToString()));
+                //不是管理所有活动的只能修改自己创建的活动
+                if (auth.NotContains(SOLLAZO_Activity_BLL.ActivityAllShow) && model.a_cemp != auth.UserModel().ea_eid)
+                {
+                    Response.Write("无效权限");
+                    Response.End();
+                }
 
                 txta_date.Text = model.a_date == DateTime.MinValue ? string.Empty : model.a_date.ToString("yyyy-MM-dd HH:mm:ss");
                 txta_info.Text = model.a_info != null ? model.a_info.ToString() : string.Empty;

@@ -132,7 +132,8 @@ namespace Marriage.Tests.Site
         public void WithoutTheAllRightEachListShowsOnlyTheUsersOwnRecords()
         {
             Guid own;
-            Browser clerk = Browser.NewStaff(token, employees, accounts, out own, SOLLAZO_VIP_Appointment_BLL.VIPAppShow, SOLLAZO_Emp_Appointment_BLL.EmpAppShow, SOLLAZO_Activity_BLL.ActivityShow);
+            Browser clerk = Browser.NewStaff(token, employees, accounts, out own, SOLLAZO_VIP_Appointment_BLL.VIPAppShow, SOLLAZO_Emp_Appointment_BLL.EmpAppShow, SOLLAZO_Activity_BLL.ActivityShow,
+                SOLLAZO_Activity_BLL.ActivityEdit, SOLLAZO_Activity_BLL.ActivityDelete);
             Guid admin = new Guid(Browser.AdminEmployee), a = Member("甲"), b = Member("乙");
             SOLLAZO_VIP_Appointment_BLL vip = new SOLLAZO_VIP_Appointment_BLL();
             SOLLAZO_Emp_Appointment_BLL emp = new SOLLAZO_Emp_Appointment_BLL();
@@ -155,6 +156,16 @@ namespace Marriage.Tests.Site
                     Assert.Equal(2, Rows(staff, lists[k]).Length);
                 }
                 Assert.Equal(token, (string)Rows(clerk, lists[2])[0]["a_cemp"]);
+
+                // Nor can the clerk open or delete another's activity, alone or in a list, but his own.
+                Assert.Equal("无效权限", clerk.Get(Act + "SOLLAZO_Activity_Edit.aspx?id=" + ids[5]));
+                Assert.Contains("txta_info", clerk.Get(Act + "SOLLAZO_Activity_Edit.aspx?id=" + ids[2]));
+                Func<string, string, int> delete = (field, keys) => (int)JObject.Parse(clerk.Post(Act + "SOLLAZO_Activity_Delete.aspx", new Dictionary<string, string> { { field, keys } }))["state"];
+                Assert.Equal(-1, delete("deleteKey", ids[5]));
+                Assert.Equal(-1, delete("deleteList", ids[2] + "," + ids[5]));
+                Assert.NotNull(act.GetModel(new Guid(ids[5])));
+                Assert.NotNull(act.GetModel(new Guid(ids[2])));
+                Assert.Equal(1, delete("deleteKey", ids[2]));
             }
             finally
             {
