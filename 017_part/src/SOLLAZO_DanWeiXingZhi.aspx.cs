@@ -165,7 +165,9 @@ public partial class marriage_admin_Paramter_SOLLAZO_DanWeiXingZhi : System.Web.
         // Only "desc" reverses the order.
         if (Request["sort"] != null && Request["order"] != null && Regex.IsMatch(Request["sort"].ToString(), @"^\w+$"))
         {
-            mq.AddOrder(Request["sort"].ToString(), Request["order"] == "desc" ? true : false);
+            // The grid's field names (id, value, sort, cdate) stand for the dwxz_ columns.
+            string sortColumn = Regex.IsMatch(Request["sort"].ToString(), "^(id|value|sort|cdate)$") ? "dwxz_" + Request["sort"] : Request["sort"].ToString();
+            mq.AddOrder(sortColumn, Request["order"] == "desc" ? true : false);
         }
         // The trailing orders by sort and index keep page boundaries stable when the first order
         // ties.

@@ -169,7 +169,9 @@ public partial class marriage_admin_Paramter_SOLLAZO_HueiYuanLeiXing : System.We
         // "order=desc" sorts descending, any other value ascending.
         if (Request["sort"] != null && Request["order"] != null && IsColumnName(Request["sort"].ToString()))
         {
-            myQuery.AddOrder(Request["sort"].ToString(), Request["order"] == "desc" ? true : false);
+            // The grid's field names (id, value, sort, cdate) stand for the hylx_ columns.
+            string sortColumn = System.Text.RegularExpressions.Regex.IsMatch(Request["sort"].ToString(), "^(id|value|sort|cdate)$") ? "hylx_" + Request["sort"] : Request["sort"].ToString();
+            myQuery.AddOrder(sortColumn, Request["order"] == "desc" ? true : false);
         }
         // Appended after any client order as tie-breakers, so equal values keep a consistent
         // page-to-page order.

@@ -177,7 +177,9 @@ public partial class marriage_admin_Paramter_SOLLAZO_ShiFouHeJiu : System.Web.UI
         // passed by name into the ORDER BY. Any "order" other than "desc" sorts ascending.
         if (Request["sort"] != null && Request["order"] != null && Regex.IsMatch(Request["sort"].ToString(), @"^\w+$"))
         {
-            mq.AddOrder(Request["sort"].ToString(), Request["order"] == "desc" ? true : false);
+            // The grid's field names (id, value, sort, cdate) stand for the sfhj_ columns.
+            string sortColumn = Regex.IsMatch(Request["sort"].ToString(), "^(id|value|sort|cdate)$") ? "sfhj_" + Request["sort"] : Request["sort"].ToString();
+            mq.AddOrder(sortColumn, Request["order"] == "desc" ? true : false);
         }
         // The fixed orders always follow any client order, so ties break by sort value and then
         // index, giving stable pages.

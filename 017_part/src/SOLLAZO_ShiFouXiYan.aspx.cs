@@ -164,7 +164,9 @@ public partial class marriage_admin_Paramter_SOLLAZO_ShiFouXiYan : System.Web.UI
         // ascending.
         if (Request["sort"] != null && Request["order"] != null && Regex.IsMatch(Request["sort"].ToString(), @"^\w+$"))
         {
-            mq.AddOrder(Request["sort"].ToString(), Request["order"] == "desc" ? true : false);
+            // The grid's field names (id, value, sort, cdate) stand for the sfxy_ columns.
+            string sortColumn = Regex.IsMatch(Request["sort"].ToString(), "^(id|value|sort|cdate)$") ? "sfxy_" + Request["sort"] : Request["sort"].ToString();
+            mq.AddOrder(sortColumn, Request["order"] == "desc" ? true : false);
         }
         // The fixed sort and index orders break ties after any client order.
         mq.AddOrder(SOLLAZO_ShiFouXiYan_DAL.sfxy_sort);

@@ -166,7 +166,9 @@ public partial class marriage_admin_Paramter_SOLLAZO_TiXing : System.Web.UI.Page
         // to the fixed order.
         if (Request["sort"] != null && Request["order"] != null && IsColumnName(Request["sort"].ToString()))
         {
-            myQuery.AddOrder(Request["sort"].ToString(), Request["order"] == "desc" ? true : false);
+            // The grid's field names (id, value, sort, cdate) stand for the tx_ columns.
+            string sortColumn = System.Text.RegularExpressions.Regex.IsMatch(Request["sort"].ToString(), "^(id|value|sort|cdate)$") ? "tx_" + Request["sort"] : Request["sort"].ToString();
+            myQuery.AddOrder(sortColumn, Request["order"] == "desc" ? true : false);
         }
         // Sort then index are always appended, so the page order is deterministic even with
         // duplicate sort values.

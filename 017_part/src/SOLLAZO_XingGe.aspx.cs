@@ -165,7 +165,9 @@ public partial class marriage_admin_Paramter_SOLLAZO_XingGe : System.Web.UI.Page
         // Anything but "desc" is ascending.
         if (Request["sort"] != null && Request["order"] != null && Regex.IsMatch(Request["sort"].ToString(), @"^\w+$"))
         {
-            mq.AddOrder(Request["sort"].ToString(), Request["order"] == "desc" ? true : false);
+            // The grid's field names (id, value, sort, cdate) stand for the xg_ columns.
+            string sortColumn = Regex.IsMatch(Request["sort"].ToString(), "^(id|value|sort|cdate)$") ? "xg_" + Request["sort"] : Request["sort"].ToString();
+            mq.AddOrder(sortColumn, Request["order"] == "desc" ? true : false);
         }
         // The fixed orders follow any client order so ties resolve the same way between pages.
         mq.AddOrder(SOLLAZO_XingGe_DAL.xg_sort);

@@ -177,7 +177,9 @@ public partial class marriage_admin_Paramter_SOLLAZO_ZhiFuFangShi : System.Web.U
         // it to a bare identifier.
         if (Request["sort"] != null && Request["order"] != null && IsColumnName(Request["sort"].ToString()))
         {
-            myQuery.AddOrder(Request["sort"].ToString(), Request["order"] == "desc" ? true : false);
+            // The grid's field names (id, value, sort, cdate) stand for the zffs_ columns.
+            string sortColumn = System.Text.RegularExpressions.Regex.IsMatch(Request["sort"].ToString(), "^(id|value|sort|cdate)$") ? "zffs_" + Request["sort"] : Request["sort"].ToString();
+            myQuery.AddOrder(sortColumn, Request["order"] == "desc" ? true : false);
         }
         // Ordering by sort and then index comes after any client order, so rows with equal keys
         // keep a fixed order across pages.

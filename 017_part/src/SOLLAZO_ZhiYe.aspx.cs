@@ -168,7 +168,9 @@ public partial class marriage_admin_Paramter_SOLLAZO_ZhiYe : System.Web.UI.Page
         // for ordering.
         if (Request["sort"] != null && Request["order"] != null && IsColumnName(Request["sort"].ToString()))
         {
-            myQuery.AddOrder(Request["sort"].ToString(), Request["order"] == "desc" ? true : false);
+            // The grid's field names (id, value, sort, cdate) stand for the zy_ columns.
+            string sortColumn = System.Text.RegularExpressions.Regex.IsMatch(Request["sort"].ToString(), "^(id|value|sort|cdate)$") ? "zy_" + Request["sort"] : Request["sort"].ToString();
+            myQuery.AddOrder(sortColumn, Request["order"] == "desc" ? true : false);
         }
         // These fixed orders follow any client order and keep the paging order stable.
         myQuery.AddOrder(Marriage_DAL.SOLLAZO_ZhiYe_DAL.zy_sort );
