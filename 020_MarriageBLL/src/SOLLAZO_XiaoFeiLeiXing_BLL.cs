@@ -191,13 +191,15 @@ namespace Marriage_BLL
         /// </summary>
         public DataTable Options()
         {
-            // Returns id, value, sort and index for every row in the table. No filter or ORDER BY
-            // is added here, so row order is whatever the query returns.
+            // Returns id, value, sort and index for every row in the table, ordered by sort, then
+            // index.
             MyQuery query = new MyQuery(new MyFrom(SOLLAZO_XiaoFeiLeiXing_DAL.TableName));
             query.AddColumn(SOLLAZO_XiaoFeiLeiXing_DAL.xflx_id);
             query.AddColumn(SOLLAZO_XiaoFeiLeiXing_DAL.xflx_value);
             query.AddColumn(SOLLAZO_XiaoFeiLeiXing_DAL.xflx_sort);
             query.AddColumn(SOLLAZO_XiaoFeiLeiXing_DAL.xflx_index);
+            query.AddOrder(SOLLAZO_XiaoFeiLeiXing_DAL.xflx_sort);
+            query.AddOrder(SOLLAZO_XiaoFeiLeiXing_DAL.xflx_index);
             return this.QueryData(query);
         }
 	}

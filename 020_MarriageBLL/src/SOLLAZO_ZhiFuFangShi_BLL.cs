@@ -143,13 +143,14 @@ namespace Marriage_BLL
 		/// </summary>
 		public DataTable Options()
 		{
-			// This selects four columns: id, value, sort and index. No AddOrder call is made, so
-			// the row order is whatever QueryData returns.
+			// This selects four columns: id, value, sort and index, ordered by sort, then index.
 			MyQuery query = new MyQuery(new MyFrom(SOLLAZO_ZhiFuFangShi_DAL.TableName));
 			query.AddColumn(SOLLAZO_ZhiFuFangShi_DAL.zffs_id);
 			query.AddColumn(SOLLAZO_ZhiFuFangShi_DAL.zffs_value);
 			query.AddColumn(SOLLAZO_ZhiFuFangShi_DAL.zffs_sort);
 			query.AddColumn(SOLLAZO_ZhiFuFangShi_DAL.zffs_index);
+			query.AddOrder(SOLLAZO_ZhiFuFangShi_DAL.zffs_sort);
+			query.AddOrder(SOLLAZO_ZhiFuFangShi_DAL.zffs_index);
 			return QueryData(query);
 		}
 	}

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.RegularExpressions;
 using Marriage_BLL;
 using Marriage_Common;
 using Marriage_Model;
@@ -19,7 +20,7 @@ namespace Marriage.Tests.Site
     {
         private const string Dir = "/marriage/admin/Paramter/SOLLAZO_";
         // The pages by the check their sort column passes: the column's name as written, in any
-        // case, or the JSON field's name; the last group takes any bare identifier.
+        // case, or the JSON field's name; the last group takes any bare identifier and the field's name.
         private static readonly string[] Exact = { "AiHao:ah_", "BeiCheQingKuang:bcqk_", "Department:d_", "HuJiDi:hjd_", "JianKangZhuangKuang:jkzk_", "JuZhuDi:jzd_", "ShuXiang:sx_", "XingZuo:xz_", "ZiNvQingKuang:znqk_", "XueLi:xl_", "XueXing:xx_", "YueJianLeiXing:yjlx_", "YueShouRu:ysr_" };
         private static readonly string[] AnyCase = { "HuenYinZhuangKuang:hyzk_", "MinZu:mz_", "YueJianZhuangTai:yjzt_", "ZhuFangQingKuang:zfqk_" };
         private static readonly string[] FieldToo = { "ChengXinDu:cxd_", "GongZuoDiDian:gzdd_", "HueiYuanZhuangTai:hyzt_", "XiaoFeiLeiXing:xflx_" };
@@ -112,6 +113,15 @@ namespace Marriage.Tests.Site
         }
 
         [Fact]
+        public void ThePaymentFormListsKindsAndMethodsBySortFirst()
+        {
+            string kind = Add("XiaoFeiLeiXing", token + "k", Lowest("XiaoFeiLeiXing") - 10), method = Add("ZhiFuFangShi", token + "m", Lowest("ZhiFuFangShi") - 10);
+            string form = staff.Get("/marriage/admin/SOLLAZO_VIP_Consume/SOLLAZO_VIP_Consume_Insert.aspx");
+            Func<string, string> first = list => Regex.Match(form, "name=\"" + list + "\".*?value=\"\">请选择</option>\\s*<option value=\"([^\"]+)\"", RegexOptions.Singleline).Groups[1].Value;
+            Assert.Equal(new[] { kind, method }, new[] { first("ddlvc_xflxid"), first("ddlvc_jffsid") });
+        }
+
+        [Fact]
         public void DepartmentsListOnlyShownOnesAndAnEditShowsOneAgain()
         {
             SOLLAZO_Department_BLL departments = new SOLLAZO_Department_BLL();
@@ -140,8 +150,8 @@ namespace Marriage.Tests.Site
                 Assert.Equal(sorted, first2(column));
                 Assert.Equal(AnyCase.Contains(p) || AnyWord.Contains(p) ? sorted : plain, first2(column.ToUpperInvariant()));
                 Assert.Equal(plain, first2(column + " desc"));
-                // A name that is no column fails the query on the pages that take any identifier.
-                if (!AnyWord.Contains(p)) Assert.Equal(FieldToo.Contains(p) ? sorted : plain, first2("value"));
+                // The grid's field name sorts on the pages that take it or any identifier.
+                Assert.Equal(FieldToo.Contains(p) || AnyWord.Contains(p) ? sorted : plain, first2("value"));
             }
         }
     }
