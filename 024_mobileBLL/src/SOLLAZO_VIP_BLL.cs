@@ -66,7 +66,7 @@ return service.Update(model,tran);
 			{
 			// The single-key result is turned into 1 or 0 so that it matches the count returned
 			// for several keys.
-			return (service.Delete(string.Format("{0}=@{0}","v_index"),null,service.v_indexParam(new Guid(keys[0]))))?1:0;
+			return (service.Delete(string.Format("{0}=@{0}","v_id"),null,service.v_idParam(new Guid(keys[0]))))?1:0;
 			}
 			else if(keys.Length>1)
 			{
@@ -101,7 +101,7 @@ return service.Update(model,tran);
 		/// </summary>
 		public bool Delete(System.Guid key,System.Data.SqlClient.SqlTransaction tran)
 		{
-return service.Delete(string.Format("{0}=@{0}","v_index"),tran,service.v_indexParam(key));
+return service.Delete(string.Format("{0}=@{0}","v_id"),tran,service.v_idParam(key));
 		}
 		/// <summary>
 		/// 删除一条数据
@@ -109,7 +109,7 @@ return service.Delete(string.Format("{0}=@{0}","v_index"),tran,service.v_indexPa
 		public bool Delete(System.Guid key)
 		{
 
-return service.Delete(string.Format("{0}=@{0}","v_index"),null,service.v_indexParam(key));
+return service.Delete(string.Format("{0}=@{0}","v_id"),null,service.v_idParam(key));
 		}
 		/// <summary>
 		/// 检查重复数据

@@ -95,6 +95,16 @@ namespace Marriage.Tests.Site
         }
 
         [Fact]
+        public void TheMemberLayerDeletesMembersByTheirIdsAloneOrTogether()
+        {
+            string a = Member(), b = Member(), c = Member();
+            SOLLAZO_VIP_BLL bll = new SOLLAZO_VIP_BLL();
+            Assert.Equal(1, bll.Delete(a));
+            Assert.Equal(2, bll.Delete(b, c));
+            Assert.Equal(0, Rows(phones[a]).Rows.Count + Rows(phones[b]).Rows.Count + Rows(phones[c]).Rows.Count);
+        }
+
+        [Fact]
         public void BrowseByAgeRangeAndEducationInTheListAndThroughShowAjax()
         {
             string young = Member(25), old = Member(30);
