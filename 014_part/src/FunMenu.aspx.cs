@@ -166,9 +166,7 @@ public partial class marriage_admin_index_FunMenu : System.Web.UI.Page
         {
             shujubeifen.Visible = true;
         }
-        // The item named duanxinfasong is shown by the SMS-sending right, not by
-        // duanxinfasongConfig.
-        if (authority.Contains(SOLLAZO_Config_BLL.duanxinfasong))
+        if (authority.Contains(SOLLAZO_Config_BLL.duanxinfasongConfig))
         {
             duanxinfasong.Visible = true;
         }

@@ -111,6 +111,11 @@ namespace Marriage.Tests.Site
             Assert.DoesNotContain("id=\"panelxitongshezhi\"", menu);
             Assert.DoesNotContain("id=\"shujubeifen\"", menu);
             Assert.Equal("无效的权限", clerk.Get(Index + "Parameter.aspx"));
+
+            // The SMS settings item goes with the SMS settings right, not with the sending right.
+            Func<string, string> menuOf = right => Browser.Staff(Account("pw1", right).eaid.ToString(), Browser.AdminEmployee).Get(Index + "FunMenu.aspx?all=1");
+            Assert.Contains("<li id=\"duanxinfasong\">", menuOf(SOLLAZO_Config_BLL.duanxinfasongConfig));
+            Assert.DoesNotContain("<li id=\"duanxinfasong\">", menuOf(SOLLAZO_Config_BLL.duanxinfasong));
         }
 
         [Fact]
