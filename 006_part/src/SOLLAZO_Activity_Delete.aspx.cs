@@ -31,7 +31,8 @@ public partial class marriage_admin_SOLLAZO_Activity_SOLLAZO_Activity_Delete : S
 
             try
             {
-                bool flag = !IsOthers(auth, bll, new string[] { Request["deleteKey"].ToString() }) && (bll.Delete(new string[] { Request["deleteKey"].ToString() }) == 1);
+                string[] keys = new string[] { Request["deleteKey"].ToString() };
+                bool flag = !IsOthers(auth, bll, keys) && (bll.Delete(keys) == 1);
                 if (flag)
                 {
                     jo.Accumulate("state", 1);
